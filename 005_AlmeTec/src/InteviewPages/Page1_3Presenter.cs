@@ -1,0 +1,47 @@
+using IxneRex.Models.Interview;
+using IxneRex.Services;
+using AlmeTec.Interfaces;
+using SolvaRo.Forms.Czesc1;
+
+namespace AlmeTec.InteviewPages
+{
+    /// <summary>
+    /// Binds the second family member page of a type 1 interview, fourteen fixed slots.
+    /// </summary>
+    internal class Page1_3Presenter : InterviewPageBasePresenter<Page1_3Control, InterviewType1Model>, IInterviewUpdateReadyPagePresenter
+    {
+
+        public Page1_3Presenter(IInterviewContext oContext, ICentralDictonaryService oDictionaryService) : base((InterviewType1Model)oContext.Model, oDictionaryService)
+		{            
+		}
+
+        /// <summary>
+        /// Kept in a field so the instance built here stays reachable after InitPresenter returns.
+        /// </summary>
+        private Page1_3Control oView;
+
+        protected override Page1_3Control InitPresenter()
+        {
+            this.oView = new Page1_3Control(m_oDictonaryService);
+            // Indexes 0 to 13 map in order to fields 1 to 14; Page1_2Presenter fills the same
+            // members, so both pages edit the same people. A fifteenth member needs a new view
+            // field and line here.
+            oView.CzlonekRodziny1 = m_oModel.GetCzlonekRodziny(0);
+            oView.CzlonekRodziny2 = m_oModel.GetCzlonekRodziny(1);
+            oView.CzlonekRodziny3 = m_oModel.GetCzlonekRodziny(2);
+            oView.CzlonekRodziny4 = m_oModel.GetCzlonekRodziny(3);
+            oView.CzlonekRodziny5 = m_oModel.GetCzlonekRodziny(4);
+            oView.CzlonekRodziny6 = m_oModel.GetCzlonekRodziny(5);
+            oView.CzlonekRodziny7 = m_oModel.GetCzlonekRodziny(6);
+            oView.CzlonekRodziny8 = m_oModel.GetCzlonekRodziny(7);
+            oView.CzlonekRodziny9 = m_oModel.GetCzlonekRodziny(8);
+            oView.CzlonekRodziny10 = m_oModel.GetCzlonekRodziny(9);
+            oView.CzlonekRodziny11 = m_oModel.GetCzlonekRodziny(10);
+            oView.CzlonekRodziny12 = m_oModel.GetCzlonekRodziny(11);
+            oView.CzlonekRodziny13 = m_oModel.GetCzlonekRodziny(12);
+            oView.CzlonekRodziny14 = m_oModel.GetCzlonekRodziny(13);
+
+             return oView;
+        }
+    }
+}

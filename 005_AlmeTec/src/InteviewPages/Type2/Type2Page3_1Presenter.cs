@@ -1,0 +1,29 @@
+using IxneRex.Models.Interview;
+using AlmeTec.Interfaces;
+using SolvaRo.Forms.Czesc2;
+
+namespace AlmeTec.InteviewPages.Type2
+{
+    sealed class Type2Page3_1Presenter : InterviewPageBasePresenter<Type2Page3_1Control, InterviewType2Model>
+    {
+        /// <summary>
+        /// The interview context's model is cast to InterviewType2Model, so this page must only be
+        /// built for a type-two interview; any other model throws InvalidCastException here.
+        /// </summary>
+        public Type2Page3_1Presenter(IInterviewContext oModel) : base((InterviewType2Model)oModel.Model)
+        {
+        }
+        #region Overrides
+
+        protected override Type2Page3_1Control InitPresenter()
+        {
+            var oView = new Type2Page3_1Control();
+            // The view receives the model's family-help value at creation; nothing here copies it
+            // back.
+            oView.PomocOsobyRodziny = m_oModel.PomocOsobyRodziny;
+            return oView;
+        }
+
+        #endregion       
+    }
+}

@@ -1,0 +1,26 @@
+using IxneRex.Models.Interview;
+using AlmeTec.Interfaces;
+using SolvaRo.Forms.Czesc7;
+
+namespace AlmeTec.InteviewPages
+{
+	/// <summary>
+	/// Binds the third crisis page of a type 7 interview; it shares the crisis section with pages
+	/// one and two.
+	/// </summary>
+	internal class Type7Page3_1Presenter : InterviewPageBasePresenter<Type7Page3_1Control, InterviewType7Model>,
+		IInterviewPagePresenter
+	{
+        public Type7Page3_1Presenter(IInterviewContext oContext) : base((InterviewType7Model)oContext.Model)
+        {}
+
+        protected override Type7Page3_1Control InitPresenter()
+        {
+            var oView = new Type7Page3_1Control();
+
+            oView.SytuacjaKryzysowa = m_oModel.SytuacjaKryzysowa;
+
+           return oView;
+        }
+	}
+}

@@ -1,0 +1,58 @@
+using IxneRex.Services;
+using AlmeTec.Interfaces;
+using SolvaRo.Interfaces;
+using System;
+using System.Windows.Forms;
+
+namespace AlmeTec
+{
+	/// <summary>
+	/// Each call to the dialog adds another LoginChanged handler on the same form, because this
+	/// presenter is registered as a single instance.
+	/// </summary>
+	internal class ResetPasswordPresenter : IResetPasswordPresenter
+	{
+		private IResetPasswordForm resetForm;
+		private IUserService m_oUserService;
+
+		public ResetPasswordPresenter(IResetPasswordForm resetPasswordFormForm, IUserService oUserService)
+		{
+			resetForm = resetPasswordFormForm;
+			m_oUserService = oUserService;
+		}
+
+		public bool ShowResetPasswordDialog()
+		{
+			resetForm.LoginChanged += new EventHandler(loginForm_LoginChanged);
+			resetForm.ResetButtonEnabled = false;
+
+			// Any result other than Cancel counts as confirmation. Both branches return true, so
+			// the return value does not show whether the reset succeeded.
+			if (resetForm.ShowDialog() != DialogResult.Cancel)
+			{
+				if (m_oUserService.ResetPassword(resetForm.Login))
+					System.Windows.Forms.MessageBox.Show($"Zresetowano hasło dla użytkownika '{resetForm.Login}'", "Beldevex");
+				else
+				{
+					System.Windows.Forms.MessageBox.Show($"Nie udało się zresetować hasła dla użytkownika '{resetForm.Login}'", "Beldevex");
+				}
+				return true;
+			}
+			return true;
+		}
+
+		private void loginForm_LoginChanged(object sender, EventArgs e)
+		{
+			if (String.IsNullOrEmpty(resetForm.Login))
+			{
+				resetForm.ResetButtonEnabled = false;
+			}
+			else
+			{
+				// The reset button is enabled only for a login the user service recognises, so a
+				// reset is never attempted for an unknown name.
+				resetForm.ResetButtonEnabled = m_oUserService.LoginExist(resetForm.Login);
+			}
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Linq.Expressions;
+using System.Reflection;
+
+namespace SolvaRo.Tools
+{
+	internal class BinderHelper
+	{
+		/// <summary>
+		/// Takes a lambda such as m =&gt; m.Name and returns the matching property of TModel; a
+		/// body that is not a plain member access throws NullReferenceException.
+		/// </summary>
+		public static PropertyInfo GetPropertyName<TModel>(Expression<Func<TModel, object>> oExpression)
+		{
+			string sPropertyName = "";
+
+			if (oExpression == null)
+			{
+				throw new ArgumentException();
+			}
+
+			if (oExpression is LambdaExpression)
+			{
+				LambdaExpression oLambda = oExpression as LambdaExpression;
+				MemberExpression oMemberExpression = oLambda.Body as MemberExpression;
+
+				sPropertyName = oMemberExpression.Member.Name;
+			}
+			else
+			{
+				throw new ArgumentException();
+			}
+			// Returns null if TModel has no public property of that name.
+			return typeof(TModel).GetProperty(sPropertyName);
+		}
+	}
+}
