@@ -91,6 +91,7 @@ namespace Beldevex.DB.Services
 
         public void SetPasswordToCurrentUser(string strPassword)
         {
+            m_oUserContext.SetPasswordToCurrentUser(strPassword);
             m_oDatabaseSerivce.Database.SaveChanges();
         }
     }

@@ -38,8 +38,7 @@ namespace AlmeTec.InteviewPages
         #region IInterviewPagePresenter Members
 
         /// <summary>
-        /// Stays null until a derived presenter assigns m_oView; InitPresenter only builds and
-        /// returns the control.
+        /// Stays null until Init has built the view.
         /// </summary>
         public IInterviewPageControl PageView
         {
@@ -47,6 +46,15 @@ namespace AlmeTec.InteviewPages
         }
 
         protected abstract TView InitPresenter();
+
+        /// <summary>
+        /// Builds the view and forwards its edits as PageModified.
+        /// </summary>
+        public void Init()
+        {
+            this.m_oView = InitPresenter();
+            this.m_oView.PageModified += View_PageModified;
+        }
 
         public virtual void Validate()
         {

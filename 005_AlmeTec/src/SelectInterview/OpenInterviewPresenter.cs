@@ -8,7 +8,6 @@ using SolvaRo.Interfaces;
 using IxneRex;
 using System.Windows.Forms;
 using System.Linq;
-using Beldevex.Logging;
 using EvsaliaModel.Tools;
 
 namespace AlmeTec.SelectInterview

@@ -7,7 +7,6 @@ using IxneRex;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using Beldevex.Logging;
 using EvsaliaModel.Tools;
 
 namespace AlmeTec.SelectInterview

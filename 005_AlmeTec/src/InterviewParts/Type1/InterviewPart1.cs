@@ -1,10 +1,8 @@
 using System;
 using AlmeTec.Interfaces;
 using AlmeTec.InteviewPages;
-using IxneRex.DAO;
 using IxneRex.Model;
 using IxneRex.Services;
-using TelvaRia.DictonaryData;
 using SolvaRo.Interfaces;
 
 namespace AlmeTec.InterviewParts.Type1

@@ -4,7 +4,7 @@ using SolvaRo.Forms.Czesc2;
 
 namespace AlmeTec.InteviewPages.Type2
 {
-    sealed class Type2Page3_1Presenter : InterviewPageBasePresenter<Type2Page3_1Control, InterviewType2Model>
+    sealed class Type2Page3_1Presenter : InterviewPageBasePresenter<Type2Page3_1Control, InterviewType2Model>, IInterviewPagePresenter
     {
         /// <summary>
         /// The interview context's model is cast to InterviewType2Model, so this page must only be

@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace IxneRex.Models.Interview.Type1.Type1Tab1
+{
+    public class Alimenty
+    {
+        [XmlIgnore()]
+        public Int64 Id { get; set; }
+
+        public String Opis { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+namespace IxneRex.Models.Interview.Type1.Type1Tab1
+{
+    public class PotrzebyOczekiwania
+    {
+        [XmlIgnore()]
+        public Int64 Id { get; set; }
+
+        public String Potrzeby { get; set; }
+
+        public String Oczekiwania { get; set; }
+    }
+}

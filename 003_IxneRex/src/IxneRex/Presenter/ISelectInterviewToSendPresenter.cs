@@ -1,0 +1,8 @@
+using AlmeTec.Interfaces;
+
+namespace IxneRex.Presenter
+{
+    public interface ISelectInterviewToSendPresenter : ISelectInterviewPresenter
+    {
+    }
+}

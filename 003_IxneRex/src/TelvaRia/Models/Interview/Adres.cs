@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace TelvaRia.Models.Interview
+{
+    public class Adres
+    {
+        [XmlIgnore()]
+        public Int64 Id { get; set; }
+
+        public String Miejscowosc { get; set; }
+    }
+}
