@@ -8,6 +8,6 @@ namespace TelvaRia.Models.Interview
         [XmlIgnore()]
         public Int64 Id { get; set; }
 
-        public String Miejscowosc { get; set; }
+        public String Miasto { get; set; }
     }
 }
