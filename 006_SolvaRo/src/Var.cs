@@ -45,6 +45,46 @@ namespace SolvaRo
 			};
 
         /// <summary>
+        /// Yes/no items whose keys are the stored values TAK_VALUE and NIE_VALUE.
+        /// </summary>
+        internal static readonly List<ListBoxElement> TakNie = new List<ListBoxElement>
+			{
+				new ListBoxElement("Tak", TAK_VALUE),
+				new ListBoxElement("Nie", NIE_VALUE)
+			};
+
+        /// <summary>
+        /// Fixed lists of the type-1 pages that have no central dictionary; the key is the code
+        /// stored in the model.
+        /// </summary>
+        internal static readonly List<ListBoxElement> Instalacje = new List<ListBoxElement>
+			{
+				new ListBoxElement("wodociąg", "01"),
+				new ListBoxElement("kanalizacja", "02"),
+				new ListBoxElement("ciepła woda", "03"),
+				new ListBoxElement("łazienka", "04"),
+				new ListBoxElement("centralne ogrzewanie", "05"),
+				new ListBoxElement("gaz", "06"),
+				new ListBoxElement("energia elektryczna", "07")
+			};
+
+        internal static readonly List<ListBoxElement> Konflikty = new List<ListBoxElement>
+			{
+				new ListBoxElement("konflikty między małżonkami", "01"),
+				new ListBoxElement("konflikty z dziećmi", "02"),
+				new ListBoxElement("konflikty z dalszą rodziną", "03"),
+				new ListBoxElement("konflikty z sąsiadami", "04")
+			};
+
+        internal static readonly List<ListBoxElement> KontaktyZKrewnymi = new List<ListBoxElement>
+			{
+				new ListBoxElement("kontakty stałe", "01"),
+				new ListBoxElement("kontakty sporadyczne", "02"),
+				new ListBoxElement("brak kontaktów", "03"),
+				new ListBoxElement("krewni udzielają pomocy", "04")
+			};
+
+        /// <summary>
         /// Relationship labels paired with two-digit codes; codes are kept as strings so leading
         /// zeros survive, and they jump from 27 to 90, 91, 98 and 99.
         /// </summary>

@@ -8,7 +8,8 @@ namespace SolvaRo.Tools
 	{
 		/// <summary>
 		/// Takes a lambda such as m =&gt; m.Name and returns the matching property of TModel; a
-		/// body that is not a plain member access throws NullReferenceException.
+		/// body that is not a plain member access throws NullReferenceException. A value-type
+		/// property arrives wrapped in a conversion to object, which is unwrapped first.
 		/// </summary>
 		public static PropertyInfo GetPropertyName<TModel>(Expression<Func<TModel, object>> oExpression)
 		{
@@ -22,7 +23,7 @@ namespace SolvaRo.Tools
 			if (oExpression is LambdaExpression)
 			{
 				LambdaExpression oLambda = oExpression as LambdaExpression;
-				MemberExpression oMemberExpression = oLambda.Body as MemberExpression;
+				MemberExpression oMemberExpression = ((oLambda.Body as UnaryExpression)?.Operand ?? oLambda.Body) as MemberExpression;
 
 				sPropertyName = oMemberExpression.Member.Name;
 			}

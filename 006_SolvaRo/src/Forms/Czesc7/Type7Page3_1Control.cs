@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using IxneRex.Models.Interview.Type4;
+using IxneRex.Models.Interview.Type7;
+using TelvaRia.Models.Interview;
+using SolvaRo.Interfaces;
+using SolvaRo.Tools;
+
+namespace SolvaRo.Forms.Czesc7
+{
+    /// <summary>
+    /// Third page of a type 7 interview: needs, the situation update, place and date.
+    /// </summary>
+    public class Type7Page3_1Control : UserControl, IInterviewPageControl
+    {
+        private System.ComponentModel.IContainer components = null;
+        private Label m_lblPotrzeby;
+        private TextBox m_tbPotrzeby;
+        private Label m_lblAktualizacja;
+        private TextBox m_tbAktualizacja;
+        private Label m_lblMiejscowosc;
+        private TextBox m_tbMiejscowosc;
+        private Label m_lblData;
+        private DateTimePicker m_dtpData;
+
+        public event EventHandler PageModified;
+
+        public Type7Page3_1Control()
+        {
+            InitializeComponent();
+            PageModifiedHelper.Hook(this, (sender, e) => PageModified?.Invoke(this, null));
+        }
+
+        public Control ViewControl { get { return this; } }
+
+        public SytuacjaKryzysowa SytuacjaKryzysowa
+        {
+            set
+            {
+                new TextBoxBinder<SytuacjaKryzysowa>(m_tbPotrzeby, value, o => o.Potrzeby);
+                new TextBoxBinder<AktualizacjaSytuacji>(m_tbAktualizacja, value.AktualizacjaSytuacji, o => o.Opis);
+                new TextBoxBinder<MiejscowoscData>(m_tbMiejscowosc, value.MiejscowoscData, o => o.Miejscowosc);
+                new DateTimePickerBinder<MiejscowoscData>(m_dtpData, value.MiejscowoscData, o => o.Data);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.m_lblPotrzeby = new Label();
+            this.m_tbPotrzeby = new TextBox();
+            this.m_lblAktualizacja = new Label();
+            this.m_tbAktualizacja = new TextBox();
+            this.m_lblMiejscowosc = new Label();
+            this.m_tbMiejscowosc = new TextBox();
+            this.m_lblData = new Label();
+            this.m_dtpData = new DateTimePicker();
+            this.SuspendLayout();
+            // 
+            // m_lblPotrzeby
+            // 
+            this.m_lblPotrzeby.AutoSize = true;
+            this.m_lblPotrzeby.Location = new Point(8, 10);
+            this.m_lblPotrzeby.Name = "m_lblPotrzeby";
+            this.m_lblPotrzeby.Text = "Potrzeby osoby / rodziny:";
+            this.m_tbPotrzeby.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.m_tbPotrzeby.Location = new Point(5, 27);
+            this.m_tbPotrzeby.Multiline = true;
+            this.m_tbPotrzeby.Name = "m_tbPotrzeby";
+            this.m_tbPotrzeby.ScrollBars = ScrollBars.Vertical;
+            this.m_tbPotrzeby.Size = new Size(740, 235);
+            // 
+            // m_lblAktualizacja
+            // 
+            this.m_lblAktualizacja.AutoSize = true;
+            this.m_lblAktualizacja.Location = new Point(8, 272);
+            this.m_lblAktualizacja.Name = "m_lblAktualizacja";
+            this.m_lblAktualizacja.Text = "Aktualizacja sytuacji:";
+            this.m_tbAktualizacja.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.m_tbAktualizacja.Location = new Point(5, 289);
+            this.m_tbAktualizacja.Multiline = true;
+            this.m_tbAktualizacja.Name = "m_tbAktualizacja";
+            this.m_tbAktualizacja.ScrollBars = ScrollBars.Vertical;
+            this.m_tbAktualizacja.Size = new Size(740, 255);
+            // 
+            // m_lblMiejscowosc, m_tbMiejscowosc, m_lblData, m_dtpData
+            // 
+            this.m_lblMiejscowosc.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.m_lblMiejscowosc.AutoSize = true;
+            this.m_lblMiejscowosc.Location = new Point(8, 564);
+            this.m_lblMiejscowosc.Name = "m_lblMiejscowosc";
+            this.m_lblMiejscowosc.Text = "Miejscowość:";
+            this.m_tbMiejscowosc.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.m_tbMiejscowosc.Location = new Point(100, 560);
+            this.m_tbMiejscowosc.Name = "m_tbMiejscowosc";
+            this.m_tbMiejscowosc.Size = new Size(250, 20);
+            this.m_lblData.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.m_lblData.AutoSize = true;
+            this.m_lblData.Location = new Point(370, 564);
+            this.m_lblData.Name = "m_lblData";
+            this.m_lblData.Text = "Data:";
+            this.m_dtpData.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.m_dtpData.Format = DateTimePickerFormat.Short;
+            this.m_dtpData.Location = new Point(410, 560);
+            this.m_dtpData.Name = "m_dtpData";
+            this.m_dtpData.Size = new Size(110, 20);
+            // 
+            // Type7Page3_1Control
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.AddRange(new Control[] {
+                this.m_lblPotrzeby, this.m_tbPotrzeby, this.m_lblAktualizacja, this.m_tbAktualizacja,
+                this.m_lblMiejscowosc, this.m_tbMiejscowosc, this.m_lblData, this.m_dtpData });
+            this.Name = "Type7Page3_1Control";
+            this.Size = new Size(750, 600);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

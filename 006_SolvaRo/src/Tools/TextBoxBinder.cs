@@ -1,0 +1,42 @@
+using System;
+using System.Globalization;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+using IxneRex.View;
+
+namespace SolvaRo.Tools
+{
+    /// <summary>
+    /// Shows a String or Double model property in a TextBox and writes every edit back; a Double
+    /// is parsed with the current culture, and an empty or unparsable text writes 0.
+    /// </summary>
+    internal class TextBoxBinder<TModel> : BinderBase<TextBox, TModel>, IBeldevexBinder
+    {
+        public TextBoxBinder(TextBox oControl, TModel oModel, Expression<Func<TModel, object>> oExpression)
+            : base(oControl, oModel, oExpression)
+        {
+            // The text is set before the handler is attached, so loading never writes back.
+            Control.Text = Convert.ToString(ModelValue);
+            Control.TextChanged += new EventHandler(control_TextChanged);
+        }
+
+        public void Unbind()
+        {
+            Control.TextChanged -= control_TextChanged;
+        }
+
+        private void control_TextChanged(object sender, EventArgs e)
+        {
+            if (ModelProperty.PropertyType == typeof(Double))
+            {
+                Double dValue;
+                Double.TryParse(Control.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dValue);
+                ModelValue = dValue;
+            }
+            else
+            {
+                ModelValue = Control.Text;
+            }
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SolvaRo.Forms;
+using Xunit;
+
+namespace Beldevex.Tests
+{
+    /// <summary>
+    /// The forms raise their events from the controls a user presses; buttons only click while
+    /// their form is shown.
+    /// </summary>
+    public class FormsTests
+    {
+        private static T find<T>(Control oParent, string strName) where T : Control
+        {
+            return (T)oParent.Controls.Find(strName, true)[0];
+        }
+
+        private static Form show(Control oControl)
+        {
+            var oForm = new Form();
+            oForm.Controls.Add(oControl);
+            oForm.Show();
+            return oForm;
+        }
+
+        [Fact]
+        public void LoginFormRaisesLoginChangedAndCloseDialogWithTheChosenResult()
+        {
+            using (var oForm = new LoginForm())
+            {
+                int nLoginChanged = 0;
+                var listResults = new List<DialogResult>();
+                oForm.LoginChanged += (s, e) => nLoginChanged++;
+                oForm.CloseDialog += (s, e) => listResults.Add(oForm.DialogResult);
+                oForm.Show();
+
+                find<TextBox>(oForm, "m_tbLogin").Text = "jan";
+                find<Button>(oForm, "m_btLogin").PerformClick();
+                find<Button>(oForm, "m_btCancel").PerformClick();
+
+                Assert.Equal(1, nLoginChanged);
+                Assert.Equal(new List<DialogResult> { DialogResult.OK, DialogResult.Cancel }, listResults);
+            }
+        }
+
+        [Fact]
+        public void PageContainerMovesBetweenPagesWithinItsCount()
+        {
+            var oCtrl = new InteviewPageContainerControl();
+            using (show(oCtrl))
+            {
+                oCtrl.PageNr = 1;
+                oCtrl.MaxPageCount = 3;
+                var listPages = new List<int>();
+                oCtrl.PageIndexChanged += (s, e) => listPages.Add(oCtrl.PageNr);
+                Button oNext = find<Button>(oCtrl, "m_btNext");
+
+                oNext.PerformClick();
+                oNext.PerformClick();
+                oNext.PerformClick();
+                find<Button>(oCtrl, "m_btPrevious").PerformClick();
+
+                Assert.Equal(new[] { 2, 3, 2 }, listPages);
+                Assert.Equal("Strona 2 z 3", find<Label>(oCtrl, "m_lbPageNr").Text);
+            }
+        }
+
+        [Fact]
+        public void PartsContainerSwitchesTabsAndRaisesItsButtons()
+        {
+            var oCtrl = new InterviewPartsContainerControl();
+            using (show(oCtrl))
+            {
+                oCtrl.AddPageContainer("Część I", new InteviewPageContainerControl());
+                oCtrl.AddPageContainer("Część II", new InteviewPageContainerControl());
+                var listEvents = new List<string>();
+                oCtrl.InterviewPartChanged += (s, e) => listEvents.Add("Part" + oCtrl.CurrentInteviewIndex);
+                oCtrl.SaveClicked += (s, e) => listEvents.Add("Save");
+                oCtrl.SignClicked += (s, e) => listEvents.Add("Sign");
+                oCtrl.CloseClicked += (s, e) => listEvents.Add("Close");
+                TabControl oTabs = find<TabControl>(oCtrl, "m_tcParts");
+
+                oTabs.SelectedIndex = 1;
+                find<Button>(oCtrl, "m_btSave").PerformClick();
+                find<Button>(oCtrl, "m_btSign").PerformClick();
+                find<Button>(oCtrl, "m_btClose").PerformClick();
+
+                Assert.Equal(new[] { "Part1", "Save", "Sign", "Close" }, listEvents);
+                oCtrl.ClearPageContainers();
+                Assert.Empty(oTabs.TabPages);
+            }
+        }
+    }
+}
