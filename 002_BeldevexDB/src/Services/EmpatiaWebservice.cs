@@ -82,7 +82,7 @@ namespace Beldevex.DB.Services
 
         private bool sendInterview(IWywiadMainModel interview)
         {
-            List<EmpatiaService.wywiad> listInterwiews = new List<EmpatiaService.wywiad>();
+            List<Emaptia.wywiad> listInterwiews = new List<Emaptia.wywiad>();
             Envelope oEnvelope = createEnvelop();
             addInterview(interview, listInterwiews);
             addSendInterview(oEnvelope, listInterwiews);
