@@ -94,6 +94,7 @@ namespace SolvaRo.Forms
             this.Name = "DefaultViewControl";
             this.Size = new Size(700, 600);
             this.m_pnCenter.ResumeLayout(false);
+            this.m_pnCenter.PerformLayout();
             this.ResumeLayout(false);
         }
     }

@@ -73,6 +73,9 @@ namespace SolvaRo.Forms
             m_pnContent.Controls.Clear();
             oWywiad.ViewControl.Dock = DockStyle.Fill;
             m_pnContent.Controls.Add(oWywiad.ViewControl);
+            // Under Mono the focus stays on a control of the removed view, so no control of the
+            // new view could take it by a click; moving it here gives the keys to the new view.
+            oWywiad.ViewControl.Focus();
         }
 
         private void m_tsmiNowyWywiad_Click(object sender, EventArgs e) { NowyWywiad?.Invoke(this, EventArgs.Empty); }
@@ -154,21 +157,18 @@ namespace SolvaRo.Forms
             // m_tsmiNowyWywiad
             // 
             this.m_tsmiNowyWywiad.Name = "m_tsmiNowyWywiad";
-            this.m_tsmiNowyWywiad.ShortcutKeys = Keys.Control | Keys.N;
             this.m_tsmiNowyWywiad.Text = "Nowy wywiad";
             this.m_tsmiNowyWywiad.Click += new EventHandler(this.m_tsmiNowyWywiad_Click);
             // 
             // m_tsmiOpenInterview
             // 
             this.m_tsmiOpenInterview.Name = "m_tsmiOpenInterview";
-            this.m_tsmiOpenInterview.ShortcutKeys = Keys.Control | Keys.O;
             this.m_tsmiOpenInterview.Text = "Otwórz wywiad";
             this.m_tsmiOpenInterview.Click += new EventHandler(this.m_tsmiOpenInterview_Click);
             // 
             // m_tsmiSaveInterview
             // 
             this.m_tsmiSaveInterview.Name = "m_tsmiSaveInterview";
-            this.m_tsmiSaveInterview.ShortcutKeys = Keys.Control | Keys.S;
             this.m_tsmiSaveInterview.Text = "Zapisz wywiad";
             this.m_tsmiSaveInterview.Click += new EventHandler(this.m_tsmiSaveInterview_Click);
             // 

@@ -32,6 +32,17 @@ namespace SolvaRo.Forms
             LoginChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The same form is shown again for every reset; the login of the previous one is cleared
+        /// so the field matches the disabled Resetuj button the presenter sets before showing it.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+                m_tbLogin.Text = String.Empty;
+            base.OnVisibleChanged(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
