@@ -1,11 +1,13 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Autofac;
 using Beldevex.DB;
 using AlmeTec;
 using SolvaRo;
 using Beldevex.WebService;
+using TelvaRia.Tools;
 
 namespace Beldevex.Forms
 {
@@ -19,9 +21,11 @@ namespace Beldevex.Forms
         static void Main()
         {
             // Counts every process with this executable name, including this one, so more than one
-            // means another copy is running.
+            // means another copy is running. Under Mono the copies are found by their command line.
             var processes = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
             bool firstInstance = processes.Length <= 1;
+            if (LinuxHelper.IsLinuxOs())
+                firstInstance = LinuxHelper.CountProcessesRunning(Path.GetFileName(typeof(Program).Assembly.Location)) <= 1;
 
             if (!firstInstance)
             {
@@ -45,7 +49,9 @@ namespace Beldevex.Forms
         
         private static void RunDI()
         {
-            var oDIContainer = _builder.Build();
+            // Disposing the container disposes the forms its single instances hold, before Mono's
+            // finalizers would.
+            using (var oDIContainer = _builder.Build())
             using (var scope = oDIContainer.BeginLifetimeScope())
             {
                 var oDIService = scope.Resolve<DependencyInjectionService>();

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Mono.Unix.Native;
 
 namespace TelvaRia.Tools
@@ -19,6 +21,27 @@ namespace TelvaRia.Tools
             if ((p == 4) || (p == 6) || (p == 128))
                 return true;
             return false;
+        }
+
+        /// <summary>
+        /// Counts the processes whose command line runs the given program file. Under Mono every
+        /// other managed program is named after the runtime, so its name cannot tell them apart.
+        /// </summary>
+        public static int CountProcessesRunning(string strFileName)
+        {
+            int nCount = 0;
+            foreach (Process oProcess in Process.GetProcesses())
+            {
+                try
+                {
+                    if (File.ReadAllText($"/proc/{oProcess.Id}/cmdline").Split('\0').Any(a => Path.GetFileName(a) == strFileName))
+                        nCount++;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return nCount;
         }
 
         public static void SetLinuxAllPermisionToFile(string filePath)
