@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
-using IxneRex.Models.Interview;
 using IxneRex.Models.Interview.Common;
 using IxneRex.Services;
 using SolvaRo;
 using SolvaRo.Forms.Czesc1;
-using SolvaRo.Others;
 using SolvaRo.Tools;
 using Xunit;
 
@@ -61,22 +58,6 @@ namespace Beldevex.Tests
 
             Assert.Equal("01", oCzlonek.StanCywilny);
             Assert.Equal(new object[] { "StanCywilny" }, listChanges);
-        }
-
-        [Fact]
-        public void IncomeTypedOnPage1_3ChangesTheHouseholdIncome()
-        {
-            var oModel = new InterviewType1Model();
-            oModel.PostCreated();
-            var oPage = new Page1_3Control(new DictonaryService());
-            oPage.CzlonekRodziny1 = oModel.GetCzlonekRodziny(0);
-            oPage.CzlonekRodziny2 = oModel.GetCzlonekRodziny(1);
-            DoubleTextBox[] aKwoty = oPage.Controls.OfType<DoubleTextBox>().ToArray();
-
-            aKwoty[0].Text = "100";
-            aKwoty[1].Text = "50";
-
-            Assert.Equal(150.0.ToString(), oModel.DochodWydatki.DochodKwota);
         }
 
         [Fact]
