@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using AlmeTec.Interfaces;
 using AlmeTec.InteviewPages;
@@ -7,8 +5,7 @@ using AlmeTec.InteviewPages.Type2;
 using IxneRex.Models.Interview;
 using IxneRex.Services;
 using SolvaRo.Forms.Common;
-using TelvaRia.Interfaces;
-using TelvaRia.Models.Interview;
+using Beldevex.DB;
 using Xunit;
 
 namespace Beldevex.Tests
@@ -18,16 +15,6 @@ namespace Beldevex.Tests
     /// </summary>
     public class PagesTests
     {
-        private class PageContext : IInterviewContext, ICentralDictonaryService
-        {
-            public PageContext(WywiadMainModel oModel) { Model = oModel; oModel.PostCreated(); }
-            public IWywiadMainModel Model { get; }
-            public bool IsSigned => false;
-            public IInterviewType InterviewType => null;
-            public event EventHandler BeforeSaving, ModelChanging, ModelChanged, UpdateRespondentToolstrip;
-            public IDictionary<string, string> GetDictonary(string strKod) => new Dictionary<string, string> { { "K", "kobieta" }, { "M", "mężczyzna" } };
-        }
-
         private static T find<T>(Control oParent, string strName) where T : Control
         {
             return (T)oParent.Controls.Find(strName, true)[0];
@@ -45,45 +32,54 @@ namespace Beldevex.Tests
         [Fact]
         public void Type4GuardianRadioSwitchesThePersonBeingEdited()
         {
-            var oModel = new InterviewType4Model();
-            var oContext = new PageContext(oModel);
-            var oPresenter = new Type4Page1_1Presenter(oContext, oContext);
-            int nUpdates = 0;
-            oPresenter.FireUpdate += (s, e) => nUpdates++;
-            using (Form oForm = show(oPresenter))
+            using (var oEnv = new BeldevexEnvironment().LogIn("jan"))
             {
-                TextBox oImie = find<TextBox>(find<OsobaControl>(oForm, "m_oOpiekunControl"), "m_tbImie");
-                oImie.Text = "Anna";
-                find<RadioButton>(oForm, "m_rbKurator").PerformClick();
-                string strKuratorShown = oImie.Text;
-                oImie.Text = "Jan";
-                find<RadioButton>(oForm, "m_rbOpiekun").PerformClick();
-                find<TextBox>(find<OsobaControl>(oForm, "m_oRespondentControl"), "m_tbNazwisko").Text = "Nowak";
+                oEnv.Resolve<IWywiadService>().NewWywiad(4);
+                var oContext = oEnv.Resolve<IInterviewContext>();
+                var oModel = (InterviewType4Model)oContext.Model;
+                var oPresenter = new Type4Page1_1Presenter(oContext, oEnv.Resolve<ICentralDictonaryService>());
+                int nUpdates = 0;
+                oPresenter.FireUpdate += (s, e) => nUpdates++;
+                using (Form oForm = show(oPresenter))
+                {
+                    TextBox oImie = find<TextBox>(find<OsobaControl>(oForm, "m_oOpiekunControl"), "m_tbImie");
+                    oImie.Text = "Anna";
+                    find<RadioButton>(oForm, "m_rbKurator").PerformClick();
+                    string strKuratorShown = oImie.Text;
+                    oImie.Text = "Jan";
+                    find<RadioButton>(oForm, "m_rbOpiekun").PerformClick();
+                    find<TextBox>(find<OsobaControl>(oForm, "m_oRespondentControl"), "m_tbNazwisko").Text = "Nowak";
 
-                Assert.Equal("", strKuratorShown);
-                Assert.Equal("Anna", oImie.Text);
-                Assert.Equal(new[] { "Anna", "Jan", "Nowak" }, new[] { oModel.Opiekun.Imie, oModel.Kurator.Imie, oModel.Respondent.Nazwisko });
-                Assert.False(oModel.KuratorCzyOpiekun);
-                Assert.Equal(1, nUpdates);
+                    Assert.Equal("", strKuratorShown);
+                    Assert.Equal("Anna", oImie.Text);
+                    Assert.Equal(new[] { "Anna", "Jan", "Nowak" }, new[] { oModel.Opiekun.Imie, oModel.Kurator.Imie, oModel.Respondent.Nazwisko });
+                    Assert.False(oModel.KuratorCzyOpiekun);
+                    Assert.Equal(1, nUpdates);
+                }
             }
         }
 
         [Fact]
         public void Type2OtherPersonRowEditLandsInItsSlotAndMarksThePageModified()
         {
-            var oModel = new InterviewType2Model();
-            var oPresenter = new Type2Page4_1Presenter(new PageContext(oModel));
-            int nModified = 0;
-            using (Form oForm = show(oPresenter))
+            using (var oEnv = new BeldevexEnvironment().LogIn("jan"))
             {
-                oPresenter.PageModified += (s, e) => nModified++;
-                find<TextBox>(oForm, "m_tbTelefon2").Text = "600100200";
-                find<TextBox>(oForm, "m_tbMiejscowosc").Text = "Radom";
+                oEnv.Resolve<IWywiadService>().NewWywiad(2);
+                var oContext = oEnv.Resolve<IInterviewContext>();
+                var oModel = (InterviewType2Model)oContext.Model;
+                var oPresenter = new Type2Page4_1Presenter(oContext);
+                int nModified = 0;
+                using (Form oForm = show(oPresenter))
+                {
+                    oPresenter.PageModified += (s, e) => nModified++;
+                    find<TextBox>(oForm, "m_tbTelefon2").Text = "600100200";
+                    find<TextBox>(oForm, "m_tbMiejscowosc").Text = "Radom";
 
-                Assert.Equal("600100200", oModel.GetInnaWskazanaOsoba(1).Telefon);
-                Assert.Null(oModel.GetInnaWskazanaOsoba(0).Telefon);
-                Assert.Equal("Radom", oModel.WnioskiPracownikaSocjalnego.MiejscowoscData.Miejscowosc);
-                Assert.Equal(2, nModified);
+                    Assert.Equal("600100200", oModel.GetInnaWskazanaOsoba(1).Telefon);
+                    Assert.Null(oModel.GetInnaWskazanaOsoba(0).Telefon);
+                    Assert.Equal("Radom", oModel.WnioskiPracownikaSocjalnego.MiejscowoscData.Miejscowosc);
+                    Assert.Equal(2, nModified);
+                }
             }
         }
     }

@@ -15,14 +15,6 @@ namespace Beldevex.Tests
     /// </summary>
     public class ViewsCommonTests
     {
-        private class DictonaryService : ICentralDictonaryService
-        {
-            public IDictionary<string, string> GetDictonary(string strKodSlownika)
-            {
-                return new Dictionary<string, string> { { "00", "brak" }, { "01", "praca" } };
-            }
-        }
-
         [Fact]
         public void TextBoxBinderWritesTextAndNumbersAndReportsEachChange()
         {
@@ -63,12 +55,13 @@ namespace Beldevex.Tests
         [Fact]
         public void Page1_1RadioButtonsRaiseOpiekunKuratorSelectionChanged()
         {
-            var oPage = new Page1_1Control(new DictonaryService());
-            oPage.IsKuratorSelected = false;
             var listSelections = new List<bool>();
-            oPage.OpiekunKuratorSelectionChanged += (s, e) => listSelections.Add(oPage.IsKuratorSelected);
+            using (var oEnv = new BeldevexEnvironment())
             using (var oForm = new Form())
             {
+                var oPage = new Page1_1Control(oEnv.Resolve<ICentralDictonaryService>());
+                oPage.IsKuratorSelected = false;
+                oPage.OpiekunKuratorSelectionChanged += (s, e) => listSelections.Add(oPage.IsKuratorSelected);
                 oForm.Controls.Add(oPage);
                 oForm.Show();
 
