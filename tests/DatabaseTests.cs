@@ -31,6 +31,8 @@ namespace Beldevex.Tests
             {
                 Assert.False(oEnv.Resolve<IUserService>().Login("Administrator", "zle"));
                 Assert.Null(oEnv.Resolve<IUserContext>().LoggedUser);
+                oEnv.LogIn("z");
+                Assert.False(oEnv.Resolve<IUserContext>().IsAdministrator);
             }
         }
 

@@ -5,10 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Xml.Serialization;
 using AlmeTec.Interfaces;
+using Autofac;
 using Beldevex.DB;
 using Beldevex.DB.Contexts;
+using IxneRex.ConnectionLayer;
 using IxneRex.Models.Interview;
 using IxneRex.Services;
 using TelvaRia.Interfaces;
@@ -119,6 +122,34 @@ namespace Beldevex.Tests
                 Assert.StartsWith("Błędne żądanie:", oException.Message);
                 Assert.Empty(listSent);
             });
+        }
+
+        [Fact]
+        public void NonZeroStatusWithoutDescriptionIsNotCountedAsSent()
+        {
+            var oHelios = new AnsweringHelios("<Envelope><Body><odpowiedz><status>3</status></odpowiedz></Body></Envelope>");
+            using (var oEnv = new BeldevexEnvironment(null, b => b.RegisterInstance(oHelios).As<IConnectionLayer>()).LogIn("jan"))
+            {
+                saveNew(oEnv, 3, "Kos");
+                var listSent = new List<IWywiadMainModel>();
+
+                Assert.False(oEnv.Resolve<IEmpatiaWebservice>().SendInterviews(oEnv.Resolve<IWywiadService>().WywiadyFromUser(), listSent));
+                Assert.Empty(listSent);
+            }
+        }
+
+        /// <summary>
+        /// A connection layer whose every answer is the given SOAP text.
+        /// </summary>
+        private class AnsweringHelios : IConnectionLayer, IRequest, IResponce
+        {
+            private readonly string m_strAnswer;
+            public AnsweringHelios(string strAnswer) { m_strAnswer = strAnswer; }
+            public IRequest CreateRequest(string strUrl) { return this; }
+            public Stream GetRequestStream() { return new MemoryStream(); }
+            public IResponce GetResponse() { return this; }
+            public Stream GetResponseStream() { return new MemoryStream(Encoding.ASCII.GetBytes(m_strAnswer)); }
+            public void Dispose() { }
         }
     }
 }

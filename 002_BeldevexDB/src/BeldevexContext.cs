@@ -41,10 +41,11 @@ namespace Beldevex.DB
 
 
 
-            // A bare file name yields an empty directory name here.
+            // A bare file name yields an empty directory name here: the database then lies in the
+            // current folder.
             String strDirPath = System.IO.Path.GetDirectoryName(strDatabasePath);
 
-            if (!System.IO.Directory.Exists(strDirPath))
+            if (!string.IsNullOrEmpty(strDirPath) && !System.IO.Directory.Exists(strDirPath))
                 System.IO.Directory.CreateDirectory(strDirPath);
 
             // Creates the schema only when the database does not exist; an existing file's tables

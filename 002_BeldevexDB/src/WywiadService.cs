@@ -527,9 +527,9 @@ namespace Beldevex.DB {
 
             // jesli w wywiadzie nie ma danych to nie ma co importowac.
             if (oModel.CzescWywiadu >= 0)
-                saveInteview(oModel, true);
+                return saveInteview(oModel, true) ? 1 : 0;
 
-            return 1;
+            return 0;
         }
 
         private string getMd5Hash(MD5 md5Hash, string input)

@@ -30,9 +30,9 @@ namespace Beldevex.DB.Contexts
                 // With no logged user the answer is false instead of a null dereference.
                 if (this.m_loggedUser == null) { return false; }
 
-                // The comparison is ordinal and case-sensitive, so only these two exact logins
-                // count as administrator.
-                return string.Equals(this.m_loggedUser.Login, "Administrator") || string.Equals(this.m_loggedUser.Login, "z");
+                // The comparison is ordinal and case-sensitive, so only this exact login counts as
+                // administrator.
+                return string.Equals(this.m_loggedUser.Login, "Administrator");
             }
         }
 

@@ -103,6 +103,7 @@ namespace Beldevex.DB.Services
                     {
                         throw new System.Exception(oXPathNodeIterator.Current.Value);
                     }
+                    return false;
                 }
             }
             return true;
