@@ -7,6 +7,7 @@ using IxneRex.Models;
 using IxneRex.Models.Interview;
 using IxneRex.Models.Interview.Common;
 using IxneRex.Services;
+using Mono.Unix;
 using TelvaRia.Interfaces;
 using Xunit;
 
@@ -194,6 +195,8 @@ namespace Beldevex.Tests
                 Assert.True(oEnv.Resolve<ISettingsService>().SettingsLoaded);
                 Assert.StartsWith("http://127.0.0.1:", oSettings.HeliosServer);
                 Assert.Equal("data/Beldevex.db", oSettings.DatabaseFilePath);
+                Assert.Equal(FileAccessPermissions.UserRead | FileAccessPermissions.UserWrite | FileAccessPermissions.GroupRead | FileAccessPermissions.GroupWrite,
+                    new UnixFileInfo(oSettings.DatabaseFilePath).FileAccessPermissions);
                 Assert.False(string.IsNullOrEmpty(oSettings.TerminalId));
 
                 var oDictonary = oEnv.Resolve<ICentralDictonaryService>();

@@ -425,10 +425,9 @@ namespace EvsaliaModel.Tools
         private static void UpdateActivityState(AppenderSkeleton appender)
         {
             bool isActive = false;
-            // Trace appenders fall through to inactive here, so a trace appender starts at Off
-            // until NotifyTrace is set.
             if (appender is FileAppender) isActive = NotifyLog;
             else if (appender is ConsoleAppender) isActive = NotifyConsole;
+            else if (appender is TraceAppender) isActive = NotifyTrace;
 
             if (isActive) ActivateAppender(appender);
             else DeactivateAppender(appender);
@@ -551,13 +550,11 @@ namespace EvsaliaModel.Tools
 
             result.ImmediateFlush = true;
             result.Threshold = Level.All;
-            // ActivateOptions runs before the size and rolling mode below are set, so those two
-            // settings may not take effect until options are activated again.
-            result.ActivateOptions();
 
             // The file rolls over by size once it reaches 100 MB.
             result.MaximumFileSize = "100MB";
             result.RollingStyle = RollingFileAppender.RollingMode.Size;
+            result.ActivateOptions();
             SaveThreshold(result);
             return result;
         }

@@ -54,12 +54,11 @@ namespace TelvaRia.Tools
                     // so logging setup never fails over permissions.
                     try
                     {
-                        // The file becomes readable, writable and executable by everyone (mode
-                        // 0777).
+                        // The file becomes readable and writable by its owner and group, and by
+                        // nobody else (mode 0660).
                         Syscall.chmod(filePath,
-                            FilePermissions.S_IRUSR | FilePermissions.S_IWUSR | FilePermissions.S_IXUSR |
-                            FilePermissions.S_IRGRP | FilePermissions.S_IWGRP | FilePermissions.S_IXGRP |
-                            FilePermissions.S_IROTH | FilePermissions.S_IWOTH | FilePermissions.S_IXOTH);
+                            FilePermissions.S_IRUSR | FilePermissions.S_IWUSR |
+                            FilePermissions.S_IRGRP | FilePermissions.S_IWGRP);
                     }
                     catch (Exception)
                     {
