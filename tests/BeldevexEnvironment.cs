@@ -70,7 +70,8 @@ namespace Beldevex.Tests
         }
 
         /// <summary>
-        /// Answers the modal dialog that opens next by pressing the button the test chooses.
+        /// Answers the modal dialog that opens next by pressing the button the test chooses; a dialog
+        /// for which it chooses none is left to another answer.
         /// </summary>
         public static void AnswerNextDialog(Func<Form, Button> oChoose)
         {
@@ -79,10 +80,11 @@ namespace Beldevex.Tests
             {
                 foreach (Form oForm in Application.OpenForms)
                 {
-                    if (oForm.Modal)
+                    Button oButton = oForm.Modal ? oChoose(oForm) : null;
+                    if (oButton != null)
                     {
                         oTimer.Stop();
-                        oChoose(oForm).PerformClick();
+                        oButton.PerformClick();
                         return;
                     }
                 }

@@ -4,6 +4,7 @@ using AlmeTec.Interfaces;
 using Beldevex.DB;
 using IxneRex.Presenter;
 using IxneRex.Services;
+using SolvaRo.Forms;
 using SolvaRo.Forms.MessageBox;
 using Xunit;
 
@@ -22,6 +23,39 @@ namespace Beldevex.Tests
                 {
                     Assert.StartsWith("Część", oDIService.GetInstance<IInterviewType>(strTyp).DisplayName);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Fills the login dialog when it opens; a refused password's message is confirmed.
+        /// </summary>
+        private static void answerLogin(string strLogin, string strHaslo, bool bRefused)
+        {
+            BeldevexEnvironment.AnswerNextDialog(f =>
+            {
+                if (!(f is LoginForm))
+                    return null;
+                f.Controls.Find("m_tbLogin", true)[0].Text = strLogin;
+                f.Controls.Find("m_tbHaslo", true)[0].Text = strHaslo;
+                if (bRefused)
+                    BeldevexEnvironment.AnswerNextDialog(m => m is LoginForm ? null : m.Controls.OfType<Button>().First());
+                return (Button)f.Controls.Find("m_btLogin", true)[0];
+            });
+        }
+
+        [Fact]
+        public void LoginAfterARefusedPasswordLetsTheNextOneIn()
+        {
+            using (var oEnv = new BeldevexEnvironment())
+            {
+                var oPresenter = oEnv.Resolve<ILoginPresenter>();
+                answerLogin("Administrator", "zle", true);
+                Assert.False(oPresenter.Login());
+                Assert.Null(oEnv.Resolve<IUserContext>().LoggedUser);
+
+                answerLogin("jan", "", false);
+                Assert.True(oPresenter.Login());
+                Assert.Equal("jan", oEnv.Resolve<IUserContext>().LoggedUser.Login);
             }
         }
 

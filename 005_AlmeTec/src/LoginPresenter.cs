@@ -23,9 +23,12 @@ namespace AlmeTec
 		/// </summary>
 		public bool Login()
 		{
+			m_oLoginForm.CloseDialog -= new EventHandler(_loginForm_CloseDialog);
 			m_oLoginForm.CloseDialog += new EventHandler(_loginForm_CloseDialog);
+			m_oLoginForm.LoginChanged -= new EventHandler(loginForm_LoginChanged);
 			m_oLoginForm.LoginChanged += new EventHandler(loginForm_LoginChanged);
 			m_oLoginForm.LoginButtonEnabled = false;
+			passwordOK = true;
 			if (m_oLoginForm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel || !passwordOK)
 			{
 				return false;
@@ -35,8 +38,7 @@ namespace AlmeTec
 			return true;
 		}
 		/// <summary>
-		/// Starts as true and is only ever set to false. Because the presenter is a single
-		/// instance, one failed attempt makes every later Login call return false.
+		/// Set to true as each Login starts and to false when that attempt's credentials are refused.
 		/// </summary>
 		private bool passwordOK = true;
 

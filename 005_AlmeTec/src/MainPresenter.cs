@@ -155,8 +155,9 @@ namespace AlmeTec
 			m_oInterviewType = m_oInterviewContext.InterviewType;
 			m_oInterviewType.Init();
 			m_oInterviewPartsContainerPresenter.Init();
-			// clearSubView removes this handler, and repeated ModelChanged events add it again. It
-			// is therefore subscribed more than once only if no close happens between two models.
+			// Removed first, so a ModelChanged with no close since the last one never subscribes it
+			// twice.
+			m_oInterviewPartsContainerPresenter.ClosePresenterView -= _oInterviewPartsContainerPresenter_ClosePresenterView;
 			m_oInterviewPartsContainerPresenter.ClosePresenterView += _oInterviewPartsContainerPresenter_ClosePresenterView;
 			setMainView(m_oInterviewPartsContainerPresenter.InterviewPartsContainer);
 			m_oMainForm.InterviewTypeName = m_oInterviewContext.InterviewType.DisplayName;

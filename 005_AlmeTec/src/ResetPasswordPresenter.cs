@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace AlmeTec
 {
 	/// <summary>
-	/// Each call to the dialog adds another LoginChanged handler on the same form, because this
-	/// presenter is registered as a single instance.
+	/// The presenter is registered as a single instance, so each call to the dialog detaches its
+	/// LoginChanged handler before attaching it again.
 	/// </summary>
 	internal class ResetPasswordPresenter : IResetPasswordPresenter
 	{
@@ -23,22 +23,24 @@ namespace AlmeTec
 
 		public bool ShowResetPasswordDialog()
 		{
+			resetForm.LoginChanged -= new EventHandler(loginForm_LoginChanged);
 			resetForm.LoginChanged += new EventHandler(loginForm_LoginChanged);
 			resetForm.ResetButtonEnabled = false;
 
-			// Any result other than Cancel counts as confirmation. Both branches return true, so
-			// the return value does not show whether the reset succeeded.
+			// Any result other than Cancel counts as confirmation. The result is true only when the
+			// reset succeeded.
 			if (resetForm.ShowDialog() != DialogResult.Cancel)
 			{
-				if (m_oUserService.ResetPassword(resetForm.Login))
+				bool bReset = m_oUserService.ResetPassword(resetForm.Login);
+				if (bReset)
 					System.Windows.Forms.MessageBox.Show($"Zresetowano hasło dla użytkownika '{resetForm.Login}'", "Beldevex");
 				else
 				{
 					System.Windows.Forms.MessageBox.Show($"Nie udało się zresetować hasła dla użytkownika '{resetForm.Login}'", "Beldevex");
 				}
-				return true;
+				return bReset;
 			}
-			return true;
+			return false;
 		}
 
 		private void loginForm_LoginChanged(object sender, EventArgs e)

@@ -102,7 +102,7 @@ namespace AlmeTec.SelectInterview
                 MessageBox.Show(Strings.EMPATIA_SENDING_SUCCESS, Strings.EMPATIA_SENDING_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
-                _notifier.ShowWarning($"Wystąpił problem podczas komunikacji z serwerem.\nNie udało się przesłać {sentInterviews.Count().ToString()} wywiadów.", Strings.EMPATIA_SENDING_PROBLEM_TITLE);
+                _notifier.ShowWarning($"Wystąpił problem podczas komunikacji z serwerem.\nNie udało się przesłać {(m_oOpenContainerControl.SelectedInteviews.Count - sentInterviews.Count).ToString()} wywiadów.", Strings.EMPATIA_SENDING_PROBLEM_TITLE);
 
         }
         #endregion
