@@ -1,6 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using IxneRex.Models.Interview;
 using SolvaRo.Forms;
+using TelvaRia.Models;
 using Xunit;
 
 namespace Beldevex.Tests
@@ -89,6 +95,47 @@ namespace Beldevex.Tests
                 Assert.Equal(new[] { "Part1", "Save", "Sign", "Close" }, listEvents);
                 oCtrl.ClearPageContainers();
                 Assert.Empty(oTabs.TabPages);
+            }
+        }
+
+        private static InterviewType3Model interview(string strNazwisko, DateTime dtStworzony)
+        {
+            var oInterview = new InterviewType3Model { Stworzony = dtStworzony, User = new User { Login = "jan" } };
+            oInterview.Respondent.Nazwisko = strNazwisko;
+            return oInterview;
+        }
+
+        [Fact]
+        public void InterviewListShowsTheCreatorUnderItsHeaderAndSortsDatesByDate()
+        {
+            CultureInfo oCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            var oCtrl = new OpenInterviewContainerControl();
+            try
+            {
+                using (show(oCtrl))
+                {
+                    ListView oList = find<ListView>(oCtrl, "m_lvInterviews");
+                    var aoInterviews = new[] { interview("Nowak", new DateTime(2020, 2, 1)), interview("Kos", new DateTime(2020, 1, 2)) };
+                    Func<string, string[]> oColumn = strHeader => oList.Items.Cast<ListViewItem>()
+                        .Select(i => i.SubItems[oList.Columns.Cast<ColumnHeader>().Single(c => c.Text == strHeader).Index].Text).ToArray();
+
+                    oCtrl.RestoreInterviewVisible = false;
+                    oCtrl.Interviews = aoInterviews;
+                    Assert.Equal(new[] { "jan", "jan" }, oColumn("Sporządził"));
+
+                    oCtrl.RestoreInterviewVisible = true;
+                    oCtrl.Interviews = aoInterviews;
+                    typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(oList, new object[] { new ColumnClickEventArgs(3) });
+                    Assert.Equal(new[] { "jan", "jan" }, oColumn("Sporządził"));
+                    Assert.Equal(new[] { "", "" }, oColumn("Data wysłania"));
+                    Assert.Equal(new[] { "Kos", "Nowak" }, oColumn("Nazwisko"));
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = oCulture;
             }
         }
     }

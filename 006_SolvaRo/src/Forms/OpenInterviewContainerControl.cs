@@ -61,12 +61,12 @@ namespace SolvaRo.Forms
             set
             {
                 // Columns change only when the visibility really changes, so the send-date column
-                // is never removed twice or added a second time.
+                // is never removed twice or added a second time; it comes back after the signed one.
                 if (value != m_oRestoreButton.Visible)
                     if (!value)
                         m_lvInterviews.Columns.Remove(m_oSendDate);
                     else
-                        m_lvInterviews.Columns.Add(m_oSendDate);
+                        m_lvInterviews.Columns.Insert(m_oPodpis.Index + 1, m_oSendDate);
                 m_oRestoreButton.Visible = value;
             }
         }
@@ -208,14 +208,18 @@ namespace SolvaRo.Forms
                 lvite.SubItems.Add("NIE");
             else
                 lvite.SubItems.Add("TAK");
-            if (oInterview.CzyWyslanyKubSkasowany)
+            // Rows get a send date only while its column exists, as with the login below.
+            if (m_lvInterviews.Columns.Contains(m_oSendDate))
             {
-                // The yyyy-MM-dd form makes text order match date order. For example, "2019-03-05"
-                // sorts before "2019-11-01".
-                lvite.SubItems.Add(oInterview.Wyslany.ToString("yyyy-MM-dd"));
+                if (oInterview.CzyWyslanyKubSkasowany)
+                {
+                    // The yyyy-MM-dd form makes text order match date order. For example, "2019-03-05"
+                    // sorts before "2019-11-01".
+                    lvite.SubItems.Add(oInterview.Wyslany.ToString("yyyy-MM-dd"));
+                }
+                else
+                    lvite.SubItems.Add(String.Empty);
             }
-            else
-                lvite.SubItems.Add(String.Empty);
             // Rows get a login only while the creator column exists. Otherwise the row is one
             // subitem shorter.
             if (m_lvInterviews.Columns.Contains(m_oCreator))
@@ -653,8 +657,12 @@ namespace SolvaRo.Forms
         {
             try
             {
-                // Subitem texts are compared as strings, so dates sort by their displayed text.
-                // The sign of m_nSortMode sets the direction.
+                // Two dates in the culture's form compare by date; other subitem texts compare as
+                // strings. The sign of m_nSortMode sets the direction.
+                DateTime dtX, dtY;
+                if (DateTime.TryParse(((ListViewItem)x).SubItems[m_nCol].Text, out dtX)
+                    && DateTime.TryParse(((ListViewItem)y).SubItems[m_nCol].Text, out dtY))
+                    return m_nSortMode * DateTime.Compare(dtX, dtY);
                 return m_nSortMode * String.Compare(((ListViewItem)x).SubItems[m_nCol].Text,
                                                    ((ListViewItem)y).SubItems[m_nCol].Text);
             }

@@ -76,11 +76,10 @@ namespace SolvaRo.Others
                     return;
 
                 // check if the value is a number
-                int result;
-                // Int32.TryParse with no culture or style accepts only a whole number, optionally
-                // signed, within Int32 range; "1.5", "1,000" or an overflowing value rejects the
-                // paste.
-                if (!Int32.TryParse(clipText, out result))
+                double result;
+                // Double.TryParse reads the number in the current culture, so a decimal such as
+                // "1,5" in a culture using ',' passes, as it does when typed.
+                if (!Double.TryParse(clipText, out result))
                     return;
 
                 // Negative values are OK, too. But only if SelectedText starts at position 0

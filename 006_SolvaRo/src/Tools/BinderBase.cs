@@ -113,6 +113,17 @@ namespace SolvaRo.Tools
 			}
 		}
 
+		/// <summary>
+		/// Detaches the Enabler's handler from the model, for the subclasses' Unbind.
+		/// </summary>
+		protected void unbind()
+		{
+			if (m_oModel is IChangeNotification)
+			{
+				(m_oModel as IChangeNotification).Changed -= new EventHandler(model_Changed);
+			}
+		}
+
 		private void model_Changed(object sender, EventArgs e)
 		{
 			if (m_oEnabler != null)

@@ -27,6 +27,7 @@ namespace SolvaRo.Tools
         public void Unbind()
         {
             Control.SelectedValueChanged -= control_SelectedValueChanged;
+            unbind();
         }
 
         private void control_SelectedValueChanged(object sender, EventArgs e)

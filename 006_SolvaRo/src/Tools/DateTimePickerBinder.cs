@@ -98,6 +98,10 @@ namespace SolvaRo.Tools
 		public void Unbind()
 		{
 			m_oControl.ValueChanged -= new EventHandler(control_ValueChanged);
+			if (m_oModel is IChangeNotification)
+			{
+				(m_oModel as IChangeNotification).Changed -= new EventHandler(model_Changed);
+			}
 		}
 		private void init()
 		{

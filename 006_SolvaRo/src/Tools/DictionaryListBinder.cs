@@ -45,11 +45,12 @@ namespace SolvaRo.Tools
         #region IBinder Members
 
         /// <summary>
-        /// Detaches only the change handler; the loaded items remain in the list.
+        /// Detaches the change handlers; the loaded items remain in the list.
         /// </summary>
         public void Unbind()
         {
             Control.SelectedValueChanged -= control_SelectedValueChanged;
+            unbind();
         }
 
         #endregion

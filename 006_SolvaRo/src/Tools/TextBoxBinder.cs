@@ -34,6 +34,7 @@ namespace SolvaRo.Tools
             {
                 (Model as IChangeNotification).Changed -= model_Changed;
             }
+            unbind();
         }
 
         /// <summary>

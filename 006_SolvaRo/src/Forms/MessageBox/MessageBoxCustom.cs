@@ -4,8 +4,8 @@ using TelvaRia.Tools;
 namespace SolvaRo.Forms.MessageBox
 {
     /// <summary>
-    /// Static helpers that build a MessageBoxDlg per call, configure its buttons and text, and
-    /// block until the user answers.
+    /// Static helpers that build a MessageBoxDlg per call, configure its buttons and text, block
+    /// until the user answers and dispose of the dialog.
     /// </summary>
     public class MessageBoxCustom
     {
@@ -23,6 +23,7 @@ namespace SolvaRo.Forms.MessageBox
             SelectButton(dlg, defaultResult);
             dlg.label1.Text = message;
             DialogResult res = dlg.ShowDialog();
+            dlg.Dispose();
             return res;
         }
 
@@ -33,6 +34,7 @@ namespace SolvaRo.Forms.MessageBox
             dlg.label1.Text = message;
             ExtentFormSizeForLinux(dlg);
             DialogResult res = dlg.ShowDialog();
+            dlg.Dispose();
             return res;
         }
 
