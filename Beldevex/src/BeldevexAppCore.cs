@@ -12,7 +12,7 @@ namespace Beldevex
         private readonly Notifier _notifier;
         private IDatabaseService m_oDatabaseService;
         private ILoginPresenter m_oLoginPresenter;
-        private IMainWindowPresenter m_oMainAppForm;
+        private IMainWindowPresenter m_oMainWindowPresenter;
         private ISettingsService m_oSettingsService;
         private IInterviewContext m_oInterviewContext;
         private IWywiadService m_oInterviewService;
@@ -20,13 +20,13 @@ namespace Beldevex
         private IResetPasswordPresenter m_oResetPasswordPresenter;
 
         public BeldevexAppCore(IDatabaseService oDatabaseService, ILoginPresenter oLoginPresenter,
-            IResetPasswordPresenter oResetPasswordPresenter, IMainWindowPresenter oMainAppForm,
+            IResetPasswordPresenter oResetPasswordPresenter, IMainWindowPresenter oMainWindowPresenter,
             ISettingsService oSettingsService, Notifier notifier, 
             IInterviewContext oInterviewContext, IWywiadService oInterviewService, 
             ISettings oSettings)
         {
             m_oLoginPresenter = oLoginPresenter;
-            m_oMainAppForm = oMainAppForm;
+            m_oMainWindowPresenter = oMainWindowPresenter;
             m_oDatabaseService = oDatabaseService;
             m_oSettingsService = oSettingsService;
             m_oInterviewContext = oInterviewContext;
@@ -63,7 +63,7 @@ namespace Beldevex
 
                 // Everything resolved here lives only inside the lifetime scope in RunDI, which is
                 // disposed when Start returns.
-                m_oMainAppForm.Show();
+                m_oMainWindowPresenter.Show();
 
             }
             catch (Exception ex)
