@@ -56,7 +56,7 @@ namespace Beldevex.DB.Services
             if (oXPathNodeIterator.MoveNext())
             {
                 string strValue = oXPathNodeIterator.Current.Value;
-                if (strValue != "0") throw new System.Exception("Wystąpił problem w trakcie pobierania danych z systemem 'Empatia'.");
+                if (strValue != "0") throw new System.Exception(Strings.EMPATIA_RECIVING_STATUS_ERROR);
             }
             return parseDajSzablonyResult(oXmlDocument);
         }
@@ -91,7 +91,7 @@ namespace Beldevex.DB.Services
             XPathNodeIterator oXPathNodeIterator = oXmlDocument.CreateNavigator().Select("//status");
             if (!oXPathNodeIterator.MoveNext())
             {
-                throw new System.Exception("Wystąpił problem w trakcie wymiany danych z systemem 'Empatia'.");
+                throw new System.Exception(Strings.EMPATIA_STATUS_MISSING);
             }
             else
             {
@@ -112,14 +112,12 @@ namespace Beldevex.DB.Services
         private int parseDajSzablonyResult(XmlDocument oXmlDocument)
         {
             int nCount = 0;
-            List<IWywiadMainModel> listResult = new List<IWywiadMainModel>();
             XPathNavigator oXPathNavigator = oXmlDocument.CreateNavigator();
             XPathExpression oXPathExpression = oXPathNavigator.Compile("//ns1:dokument");
             XmlNamespaceManager oXmlNamespaceManager = new XmlNamespaceManager(oXPathNavigator.NameTable);
             oXmlNamespaceManager.AddNamespace("ns1", "http://mpips.gov.pl/xsd/csizs/otm/sd/Komunikacja");
             oXPathExpression.SetContext(oXmlNamespaceManager);
             XPathNodeIterator oXPathNodeIterator = oXPathNavigator.Select(oXPathExpression);
-            XmlSerializer oXmlSerializer = new XmlSerializer(typeof(Emaptia.wywiad));
             while (oXPathNodeIterator.MoveNext())
             {
                 byte[] bData = System.Convert.FromBase64String(oXPathNodeIterator.Current.InnerXml);
@@ -171,9 +169,9 @@ namespace Beldevex.DB.Services
         {
             Emaptia.wyslijWywiady oSendInterviews = new Emaptia.wyslijWywiady();
             oSendInterviews.terminal = new Emaptia.reference();
-            oSendInterviews.terminal.href = "#id1";
+            oSendInterviews.terminal.href = "#" + m_strHrefTerminal;
             oSendInterviews.wywiady = new Emaptia.reference();
-            oSendInterviews.wywiady.href = "#id2";
+            oSendInterviews.wywiady.href = "#" + m_strItemsId;
             oEnvelope.Body.wyslijWywiady = oSendInterviews;
             int nCount = listInterviews.Count;
             oEnvelope.Body.Array = new Emaptia.Array();
