@@ -35,14 +35,14 @@ namespace Beldevex.DB
         {
             // Runs only when a context exists, so OpenDatabase must be called before anything
             // reads Database.
-            User oAdmin = Database.Users.Where(x => x.Login.Equals("Administrator")).FirstOrDefault();
+            User oAdmin = Database.Users.Where(x => x.Login.Equals(GlobalConsts.ADMIN_USER_NAME)).FirstOrDefault();
 
             // Seeds the administrator only when no user has that login, so reopening never adds
             // duplicates.
             if(oAdmin == null)
             {
                 oAdmin = new User();
-                oAdmin.Login = "Administrator";
+                oAdmin.Login = GlobalConsts.ADMIN_USER_NAME;
                 oAdmin.Haslo = "<ADMIN_PASSWORD>";
                 oAdmin = Database.Users.Add(oAdmin).Entity;
                 Database.SaveChanges();

@@ -8,7 +8,7 @@ namespace Beldevex.DB
     #region CONSTS VALUE
 
         /// <summary>
-        /// Holds the administrator login, though the seeding code compares against its own literal.
+        /// The administrator login.
         /// </summary>
         public const String ADMIN_USER_NAME = "Administrator";
 

@@ -75,7 +75,7 @@ namespace Beldevex.DB {
 
             var colInterviews = new List<IWywiadMainModel>();
 
-            if (m_oUserContext.LoggedUser.Login == "Administrator")
+            if (m_oUserContext.LoggedUser.Login == GlobalConsts.ADMIN_USER_NAME)
             {
                 colInterviews.AddRange(m_oDatabaseService.Database.InterviewType1Models.Include(t => t.Respondent)
                                                         .ThenInclude(t => t.AdresZamieszkania)
@@ -421,7 +421,7 @@ namespace Beldevex.DB {
                     ms.Position = 0;
                     using (var sr = new StreamReader(ms))
                     {
-                        return sr.ReadToEnd(); ;
+                        return sr.ReadToEnd();
                     }
                 }
             }

@@ -32,7 +32,7 @@ namespace Beldevex.DB.Contexts
 
                 // The comparison is ordinal and case-sensitive, so only this exact login counts as
                 // administrator.
-                return string.Equals(this.m_loggedUser.Login, "Administrator");
+                return string.Equals(this.m_loggedUser.Login, GlobalConsts.ADMIN_USER_NAME);
             }
         }
 
