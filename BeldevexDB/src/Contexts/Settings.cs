@@ -8,17 +8,17 @@ namespace Beldevex.DB.Contexts
     public class Settings : ISettings
     {
         /// <summary>
-        /// IP address of Helios server.
+        /// Address (URL) of Helios server.
         /// </summary>
         public string HeliosServer { get; internal set; }
 
         /// <summary>
-        /// Directory of database file.
+        /// Path of database file.
         /// </summary>
         public string DatabaseFilePath { get; set; }
 
         /// <summary>
-        /// Directory of logs.
+        /// Path of log file.
         /// </summary>
         public string LogFilePath { get; internal set; }
 

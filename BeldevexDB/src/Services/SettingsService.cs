@@ -28,13 +28,13 @@ namespace Beldevex.DB.Services
             _settings = oSettings;
         }
 
-        private bool m_oSettingsLoaded = false;
+        private bool m_bSettingsLoaded = false;
 
         public bool SettingsLoaded
         {
             get
             {
-                return m_oSettingsLoaded;
+                return m_bSettingsLoaded;
             }
         }
 
@@ -67,7 +67,7 @@ namespace Beldevex.DB.Services
                 string strCentralDict = elementCentralDict != null ? elementCentralDict.Value : string.Empty;
                 _settings.CentralDictonaryFilePath = strCentralDict;
 
-                m_oSettingsLoaded = true;
+                m_bSettingsLoaded = true;
             }
             catch (Exception oException)
             {

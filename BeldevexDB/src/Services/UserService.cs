@@ -24,10 +24,10 @@ namespace Beldevex.DB.Services
 
         public bool ResetPassword(string strLogin)
         {
-            User logger = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
-            if (logger != null)
+            User oUser = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
+            if (oUser != null)
             {
-                logger.Haslo = string.Empty;
+                oUser.Haslo = string.Empty;
                 m_oDatabaseSerivce.Database.SaveChanges();
                 _notifier.LogInfo($"Hasło skasowane dla uzytkownika '{strLogin}'. ");
                 return true;
@@ -39,9 +39,9 @@ namespace Beldevex.DB.Services
         {
             if (string.IsNullOrEmpty(strLogin))
                 return false;
-            User logger = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
+            User oUser = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
 
-            return logger != null;
+            return oUser != null;
         }
 
         public bool Login(string strLogin, string strPassword)
@@ -51,29 +51,29 @@ namespace Beldevex.DB.Services
                 return true;
             }
             {
-                User logger = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
-                if (logger == null)
+                User oUser = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(strLogin)).FirstOrDefault();
+                if (oUser == null)
                 {
-                    logger = new User();
-                    logger.Login = strLogin;
-                    logger = m_oDatabaseSerivce.Database.Users.Add(logger).Entity;
+                    oUser = new User();
+                    oUser.Login = strLogin;
+                    oUser = m_oDatabaseSerivce.Database.Users.Add(oUser).Entity;
                     m_oDatabaseSerivce.Database.SaveChanges();
                     _notifier.ShowInfo($"Utworzono użytkownika '{strLogin}'. Pobierz listę wywiadów z Helios aby dokonać autoryzacji.", "Beldevex");
                 }
                 else
                 {
-                    if (logger.Haslo != null
-                        && (logger.Haslo != strPassword))
+                    if (oUser.Haslo != null
+                        && (oUser.Haslo != strPassword))
                     {
                         _notifier.LogInfo($"Nieprawidłowe hasło dla użytkownika '{strLogin}'. ");
                         return false;
                     }
-                    if (string.IsNullOrEmpty(logger.Haslo))
+                    if (string.IsNullOrEmpty(oUser.Haslo))
                     {
                         _notifier.ShowInfo($"Użytkownik '{strLogin}' nie jest zautoryzowany. Pobierz listę wywiadów z Helios aby dokonać autoryzacji.", "Beldevex");
                     }
                 }
-                m_oUserContext.SetUser(logger);
+                m_oUserContext.SetUser(oUser);
                 _notifier.LogInfo($"Użytkownik '{strLogin}' jest zautoryzowany. ");
             }
             return true;
@@ -82,11 +82,11 @@ namespace Beldevex.DB.Services
 
         private void databaseSerivce_Reopened(object sender, EventArgs e)
         {
-            User oLoggerUser = m_oUserContext.GetUser();
-            if (oLoggerUser == null)
+            User oLoggedUser = m_oUserContext.GetUser();
+            if (oLoggedUser == null)
                 return;
-            User logger = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(oLoggerUser.Login)).FirstOrDefault();
-            m_oUserContext.SetUser(logger);
+            User oUser = m_oDatabaseSerivce.Database.Users.Where(x => x.Login.Equals(oLoggedUser.Login)).FirstOrDefault();
+            m_oUserContext.SetUser(oUser);
         }
 
         public void SetPasswordToCurrentUser(string strPassword)
