@@ -110,11 +110,11 @@ namespace IxneRex.Models.Interview
             if ("Dochod".Equals(sender))
             {
                 double nSum = 0.0;
-                foreach (CzlonekRodziny kids in CzlonkowieRodziny)
+                foreach (CzlonekRodziny czlonek in CzlonkowieRodziny)
                 {
-                    foreach (ZrodloDochodu currXXX in kids.Dochod)
+                    foreach (ZrodloDochodu zrodlo in czlonek.Dochod)
                     {
-                        nSum += currXXX.HaPrzel;
+                        nSum += zrodlo.HaPrzel;
                     }
                 }
 
