@@ -68,14 +68,14 @@ namespace SolvaRo.Forms
         /// The previous view is only removed, not disposed, because its presenter may show it
         /// again.
         /// </summary>
-        public void SetSolvaRo(ISolvaRo oWywiad)
+        public void SetSolvaRo(ISolvaRo oView)
         {
             m_pnContent.Controls.Clear();
-            oWywiad.ViewControl.Dock = DockStyle.Fill;
-            m_pnContent.Controls.Add(oWywiad.ViewControl);
+            oView.ViewControl.Dock = DockStyle.Fill;
+            m_pnContent.Controls.Add(oView.ViewControl);
             // Under Mono the focus stays on a control of the removed view, so no control of the
             // new view could take it by a click; moving it here gives the keys to the new view.
-            oWywiad.ViewControl.Focus();
+            oView.ViewControl.Focus();
         }
 
         private void m_tsmiNowyWywiad_Click(object sender, EventArgs e) { NowyWywiad?.Invoke(this, EventArgs.Empty); }

@@ -23,7 +23,7 @@ namespace SolvaRo.Interfaces
         /// <summary>
         /// Replaces the view shown in the main window's content area.
         /// </summary>
-        void SetSolvaRo(ISolvaRo oWywiad);
+        void SetSolvaRo(ISolvaRo oView);
         /// <summary>
         /// Write-only fields show the current user, interview type and respondent.
         /// </summary>
