@@ -13,7 +13,7 @@ namespace Beldevex.DB
     public interface IWywiadService
     {
         /// <summary>
-        /// nNumerCzesci matches the model's CzescWywiadu value: 1 or 2.
+        /// nNumerCzesci matches the model's CzescWywiadu value: 1, 2, 3, 4 or 7.
         /// </summary>
         void NewWywiad(int nNumerCzesci);
 

@@ -9,7 +9,7 @@ using TelvaRia.Models.Interview;
 namespace IxneRex.Models.Interview
 {
     /// <summary>
-    /// Uses the same XML root as InterviewType1Model. CzescWywiadu is what tells the two interview
+    /// Uses the same XML root as the other interview models. CzescWywiadu is what tells the interview
     /// types apart.
     /// </summary>
     [XmlRootAttribute("Dokument")]
