@@ -94,10 +94,9 @@ namespace EvsaliaModel.Tools
             // and closes nothing.
             h.Root.RemoveAllAppenders();
 
-            foreach (log4net.Appender.IAppender a in h.Root.Appenders)
+            foreach (log4net.Appender.IAppender appender in h.Root.Appenders)
             {
-                AppenderSkeleton oSkeleton = (AppenderSkeleton)a;
-                oSkeleton.Close();
+                appender.Close();
             }
         }
 
@@ -205,14 +204,12 @@ namespace EvsaliaModel.Tools
         /// </summary>
         public DialogResult ShowOkCancel(string message, string caption, DialogResult defaultResult)
         {
-            DialogResult result = MessageBox.Show(message, caption, MessageBoxButtons.OKCancel);
-            return result;
+            return MessageBox.Show(message, caption, MessageBoxButtons.OKCancel);
         }
 
         public DialogResult ShowYesNo(string message, string caption, DialogResult defaultResult)
         {
-            DialogResult result = MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            return result;
+            return MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
         /// <summary>
@@ -354,10 +351,10 @@ namespace EvsaliaModel.Tools
 
         public static void RemoveAppender(string appenderName)
         {
-            log4net.Appender.IAppender a = GetAppender(appenderName);
-            RemoveAppender(a);
+            log4net.Appender.IAppender appender = GetAppender(appenderName);
+            RemoveAppender(appender);
             // An unknown name gives null here, and Close then throws a NullReferenceException.
-            a.Close();
+            appender.Close();
         }
 
         public static void SetFileAppenderFileProperty(string appenderName, string file)
@@ -567,7 +564,7 @@ namespace EvsaliaModel.Tools
             result.Threshold = Level.All;
             // Console output goes to standard error, which keeps it apart from the program's own
             // standard output.
-            result.Target = "Console.Error";
+            result.Target = ConsoleAppender.ConsoleError;
             result.ActivateOptions();
             SaveThreshold(result);
             return result;
