@@ -53,7 +53,7 @@ namespace Beldevex.DB
             Database.EnsureCreated();
 
             // Runs after EnsureCreated so the database file exists when its permissions are set.
-            LinuxHelper.SetLinuxAllPermisionToFile(strDatabasePath);
+            LinuxHelper.SetLinuxOwnerAndGroupPermissionToFile(strDatabasePath);
         }
 
 

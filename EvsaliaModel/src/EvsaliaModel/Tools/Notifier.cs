@@ -81,9 +81,9 @@ namespace EvsaliaModel.Tools
             if (!string.IsNullOrEmpty(sPath))
             {
                 AddFileAppender(DefaultFileAppenderName, true, sPath, DefaultLayout);
-                // On Linux this opens up the log file's permissions once the file exists. If the
-                // file does not exist yet, nothing is changed.
-                LinuxHelper.SetLinuxAllPermisionToFile(sPath);
+                // On Linux this limits the log file to its owner and group once the file exists. If
+                // the file does not exist yet, nothing is changed.
+                LinuxHelper.SetLinuxOwnerAndGroupPermissionToFile(sPath);
             }
         }
 
@@ -400,8 +400,8 @@ namespace EvsaliaModel.Tools
 
             Hierarchy h = (Hierarchy)LogManager.GetRepository();
             h.Root.AddAppender(appender);
-            // BasicConfigurator also attaches the appender to the root, so the appender may be
-            // added twice.
+            // BasicConfigurator attaches the appender to the root again, which keeps one copy, and
+            // marks the repository as configured.
             log4net.Config.BasicConfigurator.Configure(appender);
         }
 

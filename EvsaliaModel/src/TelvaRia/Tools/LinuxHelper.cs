@@ -15,10 +15,10 @@ namespace TelvaRia.Tools
         /// <remarks>http://www.mono-project.com/docs/getting-started/application-portability/</remarks>
         public static bool IsLinuxOs()
         {
-            // The numbers 4, 6 and 128 are the PlatformID values the code treats as Unix-like
-            // systems, which covers both current and older Mono runtimes.
+            // Unix, MacOSX and 128 are the PlatformID values the code treats as Unix-like systems;
+            // 128 is the one older Mono runtimes report.
             var p = (int)Environment.OSVersion.Platform;
-            if ((p == 4) || (p == 6) || (p == 128))
+            if ((p == (int)PlatformID.Unix) || (p == (int)PlatformID.MacOSX) || (p == 128))
                 return true;
             return false;
         }
@@ -44,14 +44,14 @@ namespace TelvaRia.Tools
             return nCount;
         }
 
-        public static void SetLinuxAllPermisionToFile(string filePath)
+        public static void SetLinuxOwnerAndGroupPermissionToFile(string filePath)
         {
             if (!string.IsNullOrEmpty(filePath) && File.Exists(filePath))
             {
                 if (IsLinuxOs())
                 {
                     // Failures such as a missing native library or a denied chmod are swallowed,
-                    // so logging setup never fails over permissions.
+                    // so neither logging nor database setup fails over permissions.
                     try
                     {
                         // The file becomes readable and writable by its owner and group, and by
