@@ -33,18 +33,18 @@ namespace AlmeTec
 		readonly ISettingsService m_settingsService;
 		IHeliosContext m_oHeliosContext;
 		IConfirmInterviewClosePresenter m_oConfirmClosingPresenter;
-		IResetPasswordPresenter m_oResetPasswordPresenterPresenter;
+		IResetPasswordPresenter m_oResetPasswordPresenter;
 		IEmpatiaWebservice m_oEmpatiaWebservice;
 		IDefaultViewPresenter m_oDefaultViewPresenter;
 		ISelectInterviewToExportPresenter m_oExportPresenter;
 
-		public MainPresenter(IMainForm oMainForm, IOpenInterviewPresenter oOperInterviewPresenter, ISelectInterviewToSendPresenter oSelectInterviewToSendPresenter, IInterviewPartsContainerPresenter oInterviewPartsContainer, IInterviewContext oInterviewContext, IWywiadService oWywiadService, IChooseNewInterviewType chooseNewInterviewType, IUserContext oUserContext, ISettingsService mSettingsService, IHeliosContext oHeliosContext, IConfirmInterviewClosePresenter oConfirmClosingPresenter, IResetPasswordPresenter oResetPasswordPresenterPresenter, IEmpatiaWebservice oEmpatiaWebservice, IDefaultViewPresenter oDefaultViewPresenter, EvsaliaModel.Tools.Notifier notifier, ISelectInterviewToExportPresenter oExportPresenter)
+		public MainPresenter(IMainForm oMainForm, IOpenInterviewPresenter oOpenInterviewPresenter, ISelectInterviewToSendPresenter oSelectInterviewToSendPresenter, IInterviewPartsContainerPresenter oInterviewPartsContainerPresenter, IInterviewContext oInterviewContext, IWywiadService oWywiadService, IChooseNewInterviewType chooseNewInterviewType, IUserContext oUserContext, ISettingsService mSettingsService, IHeliosContext oHeliosContext, IConfirmInterviewClosePresenter oConfirmClosingPresenter, IResetPasswordPresenter oResetPasswordPresenter, IEmpatiaWebservice oEmpatiaWebservice, IDefaultViewPresenter oDefaultViewPresenter, EvsaliaModel.Tools.Notifier notifier, ISelectInterviewToExportPresenter oExportPresenter)
 		{
 
 			m_oMainForm = oMainForm;
-			m_oOpenInterviewPresenter = oOperInterviewPresenter;
+			m_oOpenInterviewPresenter = oOpenInterviewPresenter;
 			m_oSelectInterviewToSendPresenter = oSelectInterviewToSendPresenter;
-			m_oInterviewPartsContainerPresenter = oInterviewPartsContainer;
+			m_oInterviewPartsContainerPresenter = oInterviewPartsContainerPresenter;
 			m_oExportPresenter = oExportPresenter;
 			m_oInterviewContext = oInterviewContext;
 			m_oWywiadService = oWywiadService;
@@ -56,7 +56,7 @@ namespace AlmeTec
 			m_oEmpatiaWebservice = oEmpatiaWebservice;
 			m_oDefaultViewPresenter = oDefaultViewPresenter;
 			_notifier = notifier;
-			m_oResetPasswordPresenterPresenter = oResetPasswordPresenterPresenter;
+			m_oResetPasswordPresenter = oResetPasswordPresenter;
 		}
 
 		private void _mainForm_OpenInterview(object sender, EventArgs e)
@@ -268,7 +268,7 @@ namespace AlmeTec
 
 		private void mainForm_ResetPassword(object sender, EventArgs eventArgs)
 		{
-			m_oResetPasswordPresenterPresenter.ShowResetPasswordDialog();
+			m_oResetPasswordPresenter.ShowResetPasswordDialog();
 		}
 
 		private void mainForm_ExportInterview(object sender, EventArgs e)

@@ -15,16 +15,16 @@ namespace AlmeTec
 		private IResetPasswordForm resetForm;
 		private IUserService m_oUserService;
 
-		public ResetPasswordPresenter(IResetPasswordForm resetPasswordFormForm, IUserService oUserService)
+		public ResetPasswordPresenter(IResetPasswordForm oResetPasswordForm, IUserService oUserService)
 		{
-			resetForm = resetPasswordFormForm;
+			resetForm = oResetPasswordForm;
 			m_oUserService = oUserService;
 		}
 
 		public bool ShowResetPasswordDialog()
 		{
-			resetForm.LoginChanged -= new EventHandler(loginForm_LoginChanged);
-			resetForm.LoginChanged += new EventHandler(loginForm_LoginChanged);
+			resetForm.LoginChanged -= new EventHandler(resetForm_LoginChanged);
+			resetForm.LoginChanged += new EventHandler(resetForm_LoginChanged);
 			resetForm.ResetButtonEnabled = false;
 
 			// Any result other than Cancel counts as confirmation. The result is true only when the
@@ -43,7 +43,7 @@ namespace AlmeTec
 			return false;
 		}
 
-		private void loginForm_LoginChanged(object sender, EventArgs e)
+		private void resetForm_LoginChanged(object sender, EventArgs e)
 		{
 			if (String.IsNullOrEmpty(resetForm.Login))
 			{

@@ -19,7 +19,7 @@ namespace AlmeTec.InteviewPages
         /// </summary>
         public event EventHandler FireUpdate;
 
-        public Page1_1Presenter(IInterviewContext oContext, ICentralDictonaryService oDirectoryService) : base((InterviewType1Model)oContext.Model, oDirectoryService)
+        public Page1_1Presenter(IInterviewContext oContext, ICentralDictonaryService oDictonaryService) : base((InterviewType1Model)oContext.Model, oDictonaryService)
         {
         }
 

@@ -11,7 +11,7 @@ namespace AlmeTec.InteviewPages
     /// </summary>
     internal class Page5_1Presenter : InterviewPageBasePresenter<Page5_1Control, InterviewType1Model>, IInterviewPagePresenter
     {
-        public Page5_1Presenter(IInterviewContext oContext, ICentralDictonaryService oDirectoryService) : base((InterviewType1Model)oContext.Model, oDirectoryService)
+        public Page5_1Presenter(IInterviewContext oContext, ICentralDictonaryService oDictonaryService) : base((InterviewType1Model)oContext.Model, oDictonaryService)
 		{}
 
         protected override Page5_1Control InitPresenter()

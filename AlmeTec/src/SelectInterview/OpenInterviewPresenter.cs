@@ -145,8 +145,8 @@ namespace AlmeTec.SelectInterview
             {
                 if (MessageBoxCustom.ShowYesNo("Jesteś pewien czy usunąć podpis z zaznaczonego wywiadu?", "Beldevex", System.Windows.Forms.DialogResult.Yes) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    var rem = m_oWywiadService.RemoveSignature(m_oOpenContainerControl.SelectedInteviews.First());
-                    if (rem)
+                    var bRemoved = m_oWywiadService.RemoveSignature(m_oOpenContainerControl.SelectedInteviews.First());
+                    if (bRemoved)
                     {
                         _notifier.ShowInfo("Podpis został usunięty", "Beldevex");
                         // The list is not reloaded here, so the button states depend on

@@ -60,9 +60,9 @@ namespace AlmeTec.SelectInterview
 
                 if (svd.ShowDialog() != DialogResult.OK)
                     return false;
-                string ser = m_oWywiadService.SerializeInterviewToXML(interview);
+                string strXml = m_oWywiadService.SerializeInterviewToXML(interview);
                 // WriteAllText overwrites an existing file at the chosen path.
-                File.WriteAllText(svd.FileName, ser);
+                File.WriteAllText(svd.FileName, strXml);
             }
             catch (Exception ex)
             {

@@ -56,13 +56,13 @@ namespace AlmeTec.SelectInterview
 
             if (nNotSignedCount > 0)
             {
-                string strTest = "Zaznaczono niepodpisany wywiad.\nCzy kontynuować wysyłanie wywiadów?";
+                string strQuestion = "Zaznaczono niepodpisany wywiad.\nCzy kontynuować wysyłanie wywiadów?";
                 // One unsigned interview gets the singular text, two or more the plural text with
                 // the count, for example 3.
                 if (nNotSignedCount > 1)
-                    strTest = string.Format("Zaznaczono '{0}' niepodpisane wywiady.\nCzy kontynuować wysyłanie wywiadów?", nNotSignedCount);
+                    strQuestion = string.Format("Zaznaczono '{0}' niepodpisane wywiady.\nCzy kontynuować wysyłanie wywiadów?", nNotSignedCount);
 
-                if (MessageBoxCustom.ShowYesNo(strTest, "Beldevex", System.Windows.Forms.DialogResult.No) == System.Windows.Forms.DialogResult.No)
+                if (MessageBoxCustom.ShowYesNo(strQuestion, "Beldevex", System.Windows.Forms.DialogResult.No) == System.Windows.Forms.DialogResult.No)
                     return false;
             }
             return true;

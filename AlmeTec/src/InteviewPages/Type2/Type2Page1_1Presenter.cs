@@ -12,7 +12,7 @@ namespace AlmeTec.InteviewPages.Type2
 	internal class Type2Page1_1Presenter : InterviewPageBasePresenter<Type2Page1_1Control, InterviewType2Model>,
         IInterviewPagePresenter
 	{
-        public Type2Page1_1Presenter(IInterviewContext oModel) : base((InterviewType2Model)oModel.Model)
+        public Type2Page1_1Presenter(IInterviewContext oContext) : base((InterviewType2Model)oContext.Model)
         {
         }
 

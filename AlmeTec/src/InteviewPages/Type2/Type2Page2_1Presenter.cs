@@ -11,7 +11,7 @@ namespace AlmeTec.InteviewPages.Type2
 	internal class Type2Page2_1Presenter : InterviewPageBasePresenter<Type2Page2_1Control, InterviewType2Model>,
         IInterviewUpdateReadyPagePresenter
 	{
-        public Type2Page2_1Presenter(IInterviewContext oModel, ICentralDictonaryService oDictonaryService) : base((InterviewType2Model)oModel.Model, oDictonaryService)
+        public Type2Page2_1Presenter(IInterviewContext oContext, ICentralDictonaryService oDictonaryService) : base((InterviewType2Model)oContext.Model, oDictonaryService)
         {}
         /// <summary>
         /// Kept in a field so the instance built here stays reachable after InitPresenter returns.

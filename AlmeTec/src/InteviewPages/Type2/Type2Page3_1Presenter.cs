@@ -10,7 +10,7 @@ namespace AlmeTec.InteviewPages.Type2
         /// The interview context's model is cast to InterviewType2Model, so this page must only be
         /// built for a type-two interview; any other model throws InvalidCastException here.
         /// </summary>
-        public Type2Page3_1Presenter(IInterviewContext oModel) : base((InterviewType2Model)oModel.Model)
+        public Type2Page3_1Presenter(IInterviewContext oContext) : base((InterviewType2Model)oContext.Model)
         {
         }
         #region Overrides

@@ -10,7 +10,7 @@ namespace AlmeTec.InteviewPages.Type2
 	/// </summary>
 	internal class Type2Page4_1Presenter : InterviewPageBasePresenter<Type2Page4_1Control, InterviewType2Model>, IInterviewPagePresenter
 	{
-        public Type2Page4_1Presenter(IInterviewContext oModel) : base((InterviewType2Model)oModel.Model)
+        public Type2Page4_1Presenter(IInterviewContext oContext) : base((InterviewType2Model)oContext.Model)
 		{
 		}
 
