@@ -45,8 +45,7 @@ namespace AlmeTec.InteviewPages
         protected override Page1_1Control InitPresenter()
         {
             Page1_1Control oView = new Page1_1Control(m_oDictonaryService);
-            // The cast assumes the respondent is an Osoba; any other type throws.
-            oView.Respondent = (Osoba)m_oModel.Respondent;
+            oView.Respondent = m_oModel.Respondent;
             oView.Przyczyny = m_oModel.Przyczyny;
             oView.PomocInnaRodzaj = m_oModel.AktualnaPomoc.PomocInnaRodzaj;
             oView.PomocInnaOdKogo = m_oModel.AktualnaPomoc.PomocInnaOdKogo;

@@ -1,5 +1,4 @@
 using IxneRex.Models.Interview;
-using TelvaRia.Models.Interview;
 using AlmeTec.Interfaces;
 using SolvaRo.Forms.Czesc3;
 
@@ -20,9 +19,7 @@ namespace AlmeTec.InteviewPages
         {
             var oView = new Type3Page1_1Control();
 
-            // The cast assumes the model's respondent is an Osoba; any other implementation throws
-            // here.
-            oView.Respondent = (Osoba)m_oModel.Respondent;
+            oView.Respondent = m_oModel.Respondent;
             oView.AktualizacjaWywiadu = m_oModel.AktualizacjaWywiadu;
 
             return oView;

@@ -1,7 +1,6 @@
 using System;
 using IxneRex.Models.Interview;
 using IxneRex.Services;
-using TelvaRia.Models.Interview;
 using AlmeTec.Interfaces;
 using SolvaRo.Forms.Czesc4;
 
@@ -29,8 +28,7 @@ namespace AlmeTec.InteviewPages
         {
             Type4Page1_1Control oView = new Type4Page1_1Control(m_oDictonaryService);
 
-            // The cast assumes the respondent is an Osoba; any other type throws.
-            oView.Respondent = (Osoba)m_oModel.Respondent;
+            oView.Respondent = m_oModel.Respondent;
             // The radio choice must be set before setOpiekunKurator, which reads it to pick the
             // person shown.
             oView.IsKuratorSelected = m_oModel.KuratorCzyOpiekun;

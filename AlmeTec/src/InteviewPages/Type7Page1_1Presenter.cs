@@ -1,5 +1,4 @@
 using IxneRex.Models.Interview;
-using TelvaRia.Models.Interview;
 using AlmeTec.Interfaces;
 using SolvaRo.Forms.Czesc7;
 
@@ -20,8 +19,7 @@ namespace AlmeTec.InteviewPages
         {
             var oView = new Type7Page1_1Control();
 
-            // The cast assumes the respondent is an Osoba; any other type throws.
-            oView.Respondent = (Osoba)m_oModel.Respondent;
+            oView.Respondent = m_oModel.Respondent;
             oView.SytuacjaKryzysowa = m_oModel.SytuacjaKryzysowa;
 
             return oView;

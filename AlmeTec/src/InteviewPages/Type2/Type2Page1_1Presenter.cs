@@ -1,5 +1,4 @@
 using IxneRex.Models.Interview;
-using TelvaRia.Models.Interview;
 using AlmeTec.Interfaces;
 using SolvaRo.Forms.Czesc2;
 
@@ -19,8 +18,7 @@ namespace AlmeTec.InteviewPages.Type2
         protected override Type2Page1_1Control InitPresenter()
         {
             Type2Page1_1Control oView = new Type2Page1_1Control();
-            // The cast assumes the respondent is an Osoba; any other type throws.
-            oView.Respondent = (Osoba)m_oModel.Respondent;
+            oView.Respondent = m_oModel.Respondent;
             // The model itself serves as the source for these four income sections.
             oView.LacznyDochodNaRodzine = m_oModel;
             oView.DochodNaOsobe = m_oModel;
