@@ -1,5 +1,6 @@
 using System;
 
+using SolvaRo;
 using SolvaRo.Interfaces;
 using AlmeTec.Interfaces;
 using IxneRex.Services;
@@ -70,7 +71,7 @@ namespace AlmeTec
 			}
 			else
 			{
-				System.Windows.Forms.MessageBox.Show("Nieprawidłowe dane logowania!", "Logowanie");
+				System.Windows.Forms.MessageBox.Show(Var.NIE_PRAWIDOLOWE_LOGOWANIE, Var.LOGOWANIE_TITLE);
 				m_oLoginForm.Close();
 				passwordOK = false;
 			}

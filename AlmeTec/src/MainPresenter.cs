@@ -306,11 +306,11 @@ namespace AlmeTec
 			// import are not caught here.
 			if (cnt == 0)
 			{
-				System.Windows.Forms.MessageBox.Show($"Zaimportowano 0 wywiadów!", "Import wywiadów", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(Strings.IMPORTED_ZERO_INTERVIEWS, Strings.IMPORTING_INTERVIEW_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				System.Windows.Forms.MessageBox.Show($"Zaimportowano pomyślnie {cnt} wywiadów.", "Import wywiadów", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				System.Windows.Forms.MessageBox.Show(string.Format(Strings.NUMBER_OF_IMPORTED_INTERVIEWS, cnt), Strings.IMPORTING_INTERVIEW_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
@@ -363,17 +363,17 @@ namespace AlmeTec
 			}
 			catch (Exception exception)
 			{
-				MessageBox.Show(exception.Message, "Pobieranie wywiadów", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(exception.Message, Strings.EMPATIA_RECIVE_PROBLEM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				_notifier.LogError(exception.Message);
 				return;
 			}
 			if (cnt == 0)
 			{
-				System.Windows.Forms.MessageBox.Show($"Zaimportowano 0 wywiadów!", "Import wywiadów", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(Strings.IMPORTED_ZERO_INTERVIEWS, Strings.IMPORTING_INTERVIEW_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				System.Windows.Forms.MessageBox.Show($"Zaimportowano pomyślnie {cnt} wywiadów.", "Import wywiadów", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				System.Windows.Forms.MessageBox.Show(string.Format(Strings.NUMBER_OF_IMPORTED_INTERVIEWS, cnt), Strings.IMPORTING_INTERVIEW_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 

@@ -62,7 +62,7 @@ namespace AlmeTec
         private void signClicked(object sender, EventArgs e)
         {
             // Signing proceeds only on Yes. No and Cancel both leave the interview unsigned.
-            DialogResult result = MessageBoxCustom.ShowYesNoCancel("Czy zapisać zmiany w otwartym wywiadzie?","Wywiad",DialogResult.Yes);
+            DialogResult result = MessageBoxCustom.ShowYesNoCancel(Strings.INTERVIEW_CLOSING_SHOULD_SAVE,Strings.INTERVIEW_TITLE,DialogResult.Yes);
             if(result == DialogResult.Yes)
             {
                 m_oInterviewService.SignInterview();
