@@ -18,8 +18,7 @@ namespace AlmeTec.InteviewPages.Type2
         protected override Type2Page3_1Control InitPresenter()
         {
             var oView = new Type2Page3_1Control();
-            // The view receives the model's family-help value at creation; nothing here copies it
-            // back.
+            // The view binds the model's own family-help object, so its edits land in the model.
             oView.PomocOsobyRodziny = m_oModel.PomocOsobyRodziny;
             return oView;
         }
