@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TelvaRia.Interfaces;
-using TelvaRia.Models.Interview;
 using SolvaRo.Interfaces;
 
 namespace SolvaRo.Forms
@@ -143,12 +142,12 @@ namespace SolvaRo.Forms
         /// BeginUpdate/EndUpdate hold the redraw until all rows are added.
         /// </summary>
         public IEnumerable<IWywiadMainModel> Interviews { set { interviews = value; m_lvInterviews.BeginUpdate(); m_lvInterviews.Items.Clear();
-                foreach (IWywiadMainModel i in value)
+                foreach (IWywiadMainModel oInterview in value)
                 {
-                    if (i.Respondent == null)
+                    if (oInterview.Respondent == null)
                         continue;
                     else
-                        AddInterviewToList(m_lvInterviews, i);
+                        AddInterviewToList(oInterview);
                 }
                 m_lvInterviews.EndUpdate();
             }
@@ -163,9 +162,9 @@ namespace SolvaRo.Forms
                 // A new list is built on each call, so callers may change it freely. An empty
                 // selection gives an empty list.
                 List<IWywiadMainModel> ret = new List<IWywiadMainModel>();
-                foreach (ListViewItem lvite in m_lvInterviews.SelectedItems)
+                foreach (ListViewItem oItem in m_lvInterviews.SelectedItems)
                 {
-                    ret.Add(lvite.Tag as IWywiadMainModel);
+                    ret.Add(oItem.Tag as IWywiadMainModel);
                 }
                 return ret;
             }
@@ -192,22 +191,22 @@ namespace SolvaRo.Forms
         /// <summary>
         /// Subitems are added in header order (surname, first name, part, created, changed, city,
         /// signed, send date, creator). A sort on column n reads subitem n, so keep the two in
-        /// step. The respondent must be an Osoba, or the cast throws.
+        /// step.
         /// </summary>
-        private void AddInterviewToList(ListView mLvInterviews, IWywiadMainModel oInterview)
+        private void AddInterviewToList(IWywiadMainModel oInterview)
         {
-            ListViewItem lvite = m_lvInterviews.Items.Add(((Osoba)oInterview.Respondent).Nazwisko);
-            lvite.Tag = oInterview;
-            lvite.SubItems.Add(((Osoba)oInterview.Respondent).Imie);
-            lvite.SubItems.Add(oInterview.CzescWywiadu.ToString());
-            lvite.SubItems.Add(oInterview.Stworzony.ToShortDateString());
-            lvite.SubItems.Add(oInterview.Modyfikacja.ToShortDateString());
-            lvite.SubItems.Add(((Osoba)oInterview.Respondent).AdresZamieszkania.Miasto);
+            ListViewItem oItem = m_lvInterviews.Items.Add(oInterview.Respondent.Nazwisko);
+            oItem.Tag = oInterview;
+            oItem.SubItems.Add(oInterview.Respondent.Imie);
+            oItem.SubItems.Add(oInterview.CzescWywiadu.ToString());
+            oItem.SubItems.Add(oInterview.Stworzony.ToShortDateString());
+            oItem.SubItems.Add(oInterview.Modyfikacja.ToShortDateString());
+            oItem.SubItems.Add(oInterview.Respondent.AdresZamieszkania.Miasto);
             // A null or empty Podpis shows "NIE". Any other value shows "TAK".
             if (string.IsNullOrEmpty(oInterview.Podpis))
-                lvite.SubItems.Add("NIE");
+                oItem.SubItems.Add("NIE");
             else
-                lvite.SubItems.Add("TAK");
+                oItem.SubItems.Add("TAK");
             // Rows get a send date only while its column exists, as with the login below.
             if (m_lvInterviews.Columns.Contains(m_oSendDate))
             {
@@ -215,15 +214,15 @@ namespace SolvaRo.Forms
                 {
                     // The yyyy-MM-dd form makes text order match date order. For example, "2019-03-05"
                     // sorts before "2019-11-01".
-                    lvite.SubItems.Add(oInterview.Wyslany.ToString("yyyy-MM-dd"));
+                    oItem.SubItems.Add(oInterview.Wyslany.ToString("yyyy-MM-dd"));
                 }
                 else
-                    lvite.SubItems.Add(String.Empty);
+                    oItem.SubItems.Add(String.Empty);
             }
             // Rows get a login only while the creator column exists. Otherwise the row is one
             // subitem shorter.
             if (m_lvInterviews.Columns.Contains(m_oCreator))
-                lvite.SubItems.Add(oInterview.User.Login);
+                oItem.SubItems.Add(oInterview.User.Login);
 
         }
 
@@ -242,7 +241,7 @@ namespace SolvaRo.Forms
             {
                 foreach (IWywiadMainModel interview in interviews.Where(filter))
                 {
-                    this.AddInterviewToList(m_lvInterviews, interview);
+                    this.AddInterviewToList(interview);
                 }
             }
             else
@@ -251,7 +250,7 @@ namespace SolvaRo.Forms
                 {
                     if (interview.Respondent == null)
                         continue;
-                    this.AddInterviewToList(m_lvInterviews, interview);
+                    this.AddInterviewToList(interview);
                 }
             }
             m_lvInterviews.ResumeLayout();
@@ -283,18 +282,18 @@ namespace SolvaRo.Forms
         {
             if (oInterview.Respondent == null)
                 return false;
-            string filter = textBox1.Text;
+            string strFilter = textBox1.Text;
             // The match is a case-sensitive substring test on surname, then first name, then city.
             // Null or empty fields never match.
-            if (!(string.IsNullOrEmpty(((Osoba)oInterview.Respondent).Nazwisko)) && ((Osoba)oInterview.Respondent).Nazwisko.Contains(filter))
+            if (!(string.IsNullOrEmpty(oInterview.Respondent.Nazwisko)) && oInterview.Respondent.Nazwisko.Contains(strFilter))
             {
                 return true;
             }
-            else if (!(string.IsNullOrEmpty(((Osoba)oInterview.Respondent).Imie)) && ((Osoba)oInterview.Respondent).Imie.Contains(filter))
+            else if (!(string.IsNullOrEmpty(oInterview.Respondent.Imie)) && oInterview.Respondent.Imie.Contains(strFilter))
             {
                 return true;
             }
-            else if (!(string.IsNullOrEmpty(((Osoba)oInterview.Respondent).AdresZamieszkania.Miasto)) && ((Osoba)oInterview.Respondent).AdresZamieszkania.Miasto.Contains(filter))
+            else if (!(string.IsNullOrEmpty(oInterview.Respondent.AdresZamieszkania.Miasto)) && oInterview.Respondent.AdresZamieszkania.Miasto.Contains(strFilter))
             {
                 return true;
             }
