@@ -26,7 +26,7 @@ namespace SolvaRo.Tools
 		}
 
 		public BinderBase(TControl oControl, TModel oModel, System.Linq.Expressions.Expression<Func<TModel, object>> oExpression)
-			: this(oControl, oModel, BinderHelper.GetPropertyName(oExpression))
+			: this(oControl, oModel, BinderHelper.GetProperty(oExpression))
 		{
 
 		}

@@ -11,7 +11,7 @@ namespace SolvaRo.Tools
 		/// body that is not a plain member access throws NullReferenceException. A value-type
 		/// property arrives wrapped in a conversion to object, which is unwrapped first.
 		/// </summary>
-		public static PropertyInfo GetPropertyName<TModel>(Expression<Func<TModel, object>> oExpression)
+		public static PropertyInfo GetProperty<TModel>(Expression<Func<TModel, object>> oExpression)
 		{
 			string sPropertyName = "";
 
@@ -22,7 +22,7 @@ namespace SolvaRo.Tools
 
 			if (oExpression is LambdaExpression)
 			{
-				LambdaExpression oLambda = oExpression as LambdaExpression;
+				LambdaExpression oLambda = oExpression;
 				MemberExpression oMemberExpression = ((oLambda.Body as UnaryExpression)?.Operand ?? oLambda.Body) as MemberExpression;
 
 				sPropertyName = oMemberExpression.Member.Name;

@@ -33,7 +33,7 @@ namespace SolvaRo.Tools
 
 			if (oExpression is LambdaExpression)
 			{
-				LambdaExpression oLambda = oExpression as LambdaExpression;
+				LambdaExpression oLambda = oExpression;
 				MemberExpression oMemberExpression = oLambda.Body as MemberExpression;
 
 				sPropertyName = oMemberExpression.Member.Name;
@@ -77,7 +77,7 @@ namespace SolvaRo.Tools
 
 			if (oExpression is LambdaExpression)
 			{
-				LambdaExpression oLambda = oExpression as LambdaExpression;
+				LambdaExpression oLambda = oExpression;
 				MemberExpression oMemberExpression = oLambda.Body as MemberExpression;
 
 				sPropertyName = oMemberExpression.Member.Name;
