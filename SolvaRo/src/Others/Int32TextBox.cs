@@ -68,7 +68,7 @@ namespace SolvaRo.Others
                 return;
             }
             // Если backspaces
-            if (e.KeyChar == 8) return;
+            if (e.KeyChar == (char)Keys.Back) return;
             if (_moneyFormat)
             {
                 int indexOfSep = Text.IndexOf(nfi.NumberDecimalSeparator);

@@ -44,7 +44,7 @@ namespace SolvaRo.Tools
 				{
 					continue;
 				}
-				WartoscListy oListValue = m_oListValues.Where(e => e.Wartosc.Equals(oItem.Key)).FirstOrDefault();
+				WartoscListy oListValue = m_oListValues.Where(oValue => oValue.Wartosc.Equals(oItem.Key)).FirstOrDefault();
 
 				m_oControl.SetItemChecked(i, oListValue != null);
 			}

@@ -42,7 +42,7 @@ namespace SolvaRo.Tools
         }
 
 
-        #region IBinder Members
+        #region IBeldevexBinder Members
 
         /// <summary>
         /// Detaches the change handlers; the loaded items remain in the list.
